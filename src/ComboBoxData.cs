@@ -1,0 +1,10 @@
+namespace USBHandleKeyBoard_14
+{
+    // SKELETON: signatures only.
+    public class ComboBoxData
+    {
+        public ComboBoxData(string text, string value) { StrText = text; StrValue = value; }
+        public string StrText { get; set; }
+        public string StrValue { get; set; }
+    }
+}

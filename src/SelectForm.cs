@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+namespace USBHandleKeyBoard_14
+{
+    // SKELETON
+    public class SelectForm : Form
+    {
+    }
+}
