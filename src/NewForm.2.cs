@@ -6,16 +6,13 @@ using System.Drawing;
 using System.Threading;
 using System.Drawing.Design;
 using USBHandleKeyBoard;
-using USBHandleKeyBoard.Setting.DeviceModel;
 using CCWin.SkinControl;
 using USBHandleKeyBoard_14.Model;
 using USBHandleKeyBoard_14.ADL;
 using WindowsHook;
 using USBHandleKeyBoard_14.Style;
-using USBHandleKeyBoard_14.BLL.Method;
 using WindowsHook.Style;
 using System.ServiceModel;
-using BandTest;
 using WindowsDeskBand;
 
 namespace USBHandleKeyBoard_14

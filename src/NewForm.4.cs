@@ -1,7 +1,6 @@
 namespace USBHandleKeyBoard_14
 {
     using ADL;
-    using AxWMPLib;
     using CCWin;
     using CCWin.SkinControl;
     using Model;
@@ -822,98 +821,5 @@ namespace USBHandleKeyBoard_14
             }
             return false;
         }
-
-        public System.Windows.Forms.TextBox tb;
-        private TextBox oldBox;
-        /// <summary>
-        /// The button whose highlighted image is restored from its Tag on the next selection.
-        /// oldBtnTboxPic is its partner and shares the same image.
-        /// </summary>
-        private Button oldBtnPic;
-        private Button oldBtnTboxPic;
-        /// <summary>
-        /// The open section panel and its arrow button. Both are null when no section is open.
-        /// </summary>
-        private Panel oldPanel;
-        private Button oldLabel;
-        /// <summary>
-        /// The header label shown in red while its section is open; it is set back to black before
-        /// another opens or on collapse.
-        /// </summary>
-        private Label oldItem;
-        private CheckBox oldCheck;
-        /// <summary>
-        /// True only while key_MouseClick loads a key into the form. label_Click reads it to tell
-        /// programmatic section clicks from user clicks. It must be cleared afterwards, or header
-        /// clicks stop changing the key or collapsing sections.
-        /// </summary>
-        private bool showFlag = false;
-        private Panel panel13;
-        private Panel panel15;
-        private Label label12;
-        private Panel panel16;
-        private Label label13;
-        private Panel panel17;
-        private Label label14;
-        private Panel panel18;
-        private Label label15;
-        private Panel panel19;
-        private Label label16;
-        private Panel mousePanel;
-        private CheckBox ckbMouseLeft;
-        private CheckBox ckbMouseRight;
-        private CheckBox ckbMouseMiddle;
-        private NumericUpDown numericUpDown1;
-        private NumericUpDown numericUpDown3;
-        private NumericUpDown numericUpDown2;
-        private Panel stringPanel;
-        private TextBox textBox1;
-        private SkinButton button5;
-        private SkinButton button9;
-        private SkinButton button8;
-        private SkinButton button7;
-        private SkinButton button6;
-        private PictureBox pictureBox17;
-        private PictureBox pictureBox18;
-        private PictureBox pictureBox19;
-        private PictureBox pictureBox20;
-        private PictureBox pictureBox21;
-        private Panel videoPanel;
-        private SkinTabControl tabControl1;
-        private SkinButton button4;
-        private SkinButton button12;
-        private SkinButton button14;
-        private SkinButton button13;
-        private SkinButton button15;
-        private TextBox key15;
-        private TextBox key13;
-        private TextBox key6;
-        private SkinButton button11;
-        private TextBox mouseTxt5;
-        private TextBox mouseTxt4;
-        private Panel gamePanel;
-        private SkinButton skinButton2;
-        private SkinButton skinButton1;
-        private SkinButton skinButton5;
-        private SkinButton skinButton4;
-        private SkinButton skinButton3;
-        private Panel keyboardPanel;
-        private GroupBox groupBox4;
-        private NumericUpDown numericUpDown4;
-        private RadioButton radioButton4;
-        private RadioButton radioButton3;
-        private RadioButton radioButton2;
-        private RadioButton radioButton1;
-        private ComboBox comboBox2;
-        private CheckBox checkBox4;
-        private CheckBox checkBox3;
-        private CheckBox checkBox2;
-        private CheckBox checkBox1;
-        private PTool methodPrint;
-        private string notifyStr;
-        /// <summary>
-        /// Maps shortcut names to key values. getKey searches it by value.
-        /// </summary>
-        private Dictionary<string, string> shortDic;
     }
 }

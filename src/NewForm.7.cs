@@ -2,25 +2,17 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WMPLib;
 using CCWin;
 using CCWin.SkinControl;
 using System.IO;
 using System.Threading;
 using System.Runtime.InteropServices;
-using BandTest;
 using System.Diagnostics;
 using USBHandleKeyBoard_14.ADL;
 using USBHandleKeyBoard_14.Model;
-using USBHandleKeyBoard_14.Update;
-using USBHandleKeyBoard_14.Extend;
-using USBHandleKeyBoard_14.Tray;
 using USBHandleKeyBoard_14.MultipleLanguage;
-using USBHandleKeyBoard_14.WCF;
 using USBHandleKeyBoard_14.Style;
-using USBHandleKeyBoard_14.Profile;
 using USBHandleKeyBoard;
-using USBHandleKeyBoard.Function;
 
 namespace USBHandleKeyBoard_14
 {

@@ -11,7 +11,6 @@ using USBHandleKeyBoard;
 using USBHandleKeyBoard_14.Model;
 using USBHandleKeyBoard_14.Properties;
 using WindowsDeskBand;
-using CCWin.SkinClass;
 using BandTest_WinForm_;
 using CCSkinMain = CCWin.CCSkinMain;
 using USBHandleKeyBoard_14.ADL;

@@ -11,9 +11,7 @@ using CCWin;
 using Microsoft.VisualBasic.Devices;
 using System.Runtime.Serialization.Formatters.Binary;
 using USBHandleKeyBoard_14.Style;
-using WMPLib;
 using WindowsDeskBand;
-using System.Data.SQLite;
 using System.ServiceModel;
 using System.IO.Pipes;
 using System.ServiceModel.Description;
@@ -39,6 +37,11 @@ namespace USBHandleKeyBoard_14
         //窗体宽高
         int formWidth;
         int formHeight;
+        /// <summary>
+        /// True only while key_MouseClick loads a key into the form. label_Click reads it to tell
+        /// programmatic section clicks from user clicks. It must be cleared afterwards, or header
+        /// clicks stop changing the key or collapsing sections.
+        /// </summary>
         bool showFlag = true; //显示页面更改标记
 
         /// <summary>
@@ -76,6 +79,10 @@ namespace USBHandleKeyBoard_14
 
         //支持的产品代码列表
 
+        /// <summary>
+        /// The button whose highlighted image is restored from its Tag on the next selection.
+        /// oldBtnTboxPic is its partner and shares the same image.
+        /// </summary>
         Button oldBtnPic;
         Button oldBtnTboxPic;
 
@@ -89,6 +96,9 @@ namespace USBHandleKeyBoard_14
         DateTime birthday;
 
         //存储全部读取出来的快捷宏动作
+        /// <summary>
+        /// Maps shortcut names to key values. getKey searches it by value.
+        /// </summary>
         Dictionary<string, string> shortDic = new Dictionary<string, string>();
 
         bool isMouseKey = true; //是否显示鼠标键盘页面
@@ -98,10 +108,17 @@ namespace USBHandleKeyBoard_14
         bool isDebug = false;
 
         #region
+        /// <summary>
+        /// The open section panel and its arrow button. Both are null when no section is open.
+        /// </summary>
         Button oldLabel;
 
         CtrlComboBox ccb;
 
+        /// <summary>
+        /// The header label shown in red while its section is open; it is set back to black before
+        /// another opens or on collapse.
+        /// </summary>
         Label oldItem;
 
         CheckBox oldCheck;

@@ -1,0 +1,135 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using CCWin;
+using USBHandleKeyBoard_14.ADL;
+using USBHandleKeyBoard_14.Model;
+using USBHandleKeyBoard_14.Properties;
+
+namespace USBHandleKeyBoard_14
+{
+    /// <summary>
+    /// 其他文件调用、但没有写出来的窗体成员
+    /// </summary>
+    public partial class NewForm : CCSkinMain
+    {
+        /// <summary>
+        /// 按当前语言（Settings.Default.Language：1 中文，2 英文，3 日文）弹出提示
+        /// </summary>
+        private void ShowMessage(string zh, string en, string ja)
+        {
+            switch (Settings.Default.Language)
+            {
+                case 2: MessageBox.Show(en); break;
+                case 3: MessageBox.Show(ja); break;
+                default: MessageBox.Show(zh); break;
+            }
+        }
+
+        /// <summary>
+        /// 按当前语言设置控件的文本
+        /// </summary>
+        private void ChangeText(Control control, string zh, string en, string ja)
+        {
+            switch (Settings.Default.Language)
+            {
+                case 2: control.Text = en; break;
+                case 3: control.Text = ja; break;
+                default: control.Text = zh; break;
+            }
+        }
+
+        /// <summary>
+        /// 左侧没有选中按键框时提示并返回 false
+        /// </summary>
+        private bool ManageLeft()
+        {
+            if (tb == null)
+            {
+                ShowMessage("请先选择左侧的按键", "Please select a key on the left first", "まず左側のボタンを選択してください");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 按文本生成设备的全部按键（KeyNumber 从 1 开始），WriteKeyValue 会写入这些文本：
+        /// 字母、特殊键、“Windows+e”这样的组合键、鼠标键和 DPI+/DPI-
+        /// </summary>
+        private void AddKeyModels(string[] texts)
+        {
+            for (int i = 0; i < DeviceADL.count && i < texts.Length; i++)
+            {
+                string text = texts[i];
+                KeyModel kdl = new KeyModel();
+                kdl.KeyNumber = i + 1;
+                kdl.Keyvalue = "";   //与 Keychangtext 不同才会写入
+                kdl.Keychangtext = text;
+                kdl.Islongpress = true;
+                if (text == KeyStringSetter.mouseLeft || text == KeyStringSetter.mouseRight || text == KeyStringSetter.mouseMiddle
+                    || text == "DPI+" || text == "DPI-")
+                {
+                    kdl.Combin = 2;
+                    if (text == KeyStringSetter.mouseLeft) kdl.Mouse_key = 1;
+                    else if (text == KeyStringSetter.mouseRight) kdl.Mouse_key = 2;
+                    else if (text == KeyStringSetter.mouseMiddle) kdl.Mouse_key = 4;
+                    else if (text == "DPI+") kdl.Mouse_key = 5;
+                    else kdl.Mouse_key = 6;
+                }
+                else if (text.Contains("+"))
+                {
+                    // 功能键在前，最后一段是按键
+                    int last = text.LastIndexOf('+');
+                    kdl.Combin = 3;
+                    kdl.Func_code = text.Substring(0, last);
+                    kdl.Key_code = text.Substring(last + 1);
+                    kdl.Key_byte = KeyCodeConvertUSBCode.GetByte(kdl.Key_code);
+                }
+                else
+                {
+                    kdl.Combin = 1;
+                    kdl.Key_code = text;
+                    kdl.Key_byte = text.Length == 1 ? KeyCodeConvertUSBCode.GetByte(text) : KeyCodeConvertUSBCode.GetSpecial(text);
+                }
+                ArryKeyModel.keylist.Add(kdl);
+            }
+        }
+
+        /// <summary>
+        /// 把固件下载到程序所在目录，下载完成后交给 upfirewarework 升级
+        /// </summary>
+        private void DownloadFile(string url)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(new Uri(url).LocalPath));
+            System.ComponentModel.AsyncCompletedEventHandler done = null;
+            done = (s, e) =>
+            {
+                downWebClient.DownloadFileCompleted -= done;
+                if (e.Error != null)
+                {
+                    ShowMessage("固件下载失败：" + e.Error.Message, "Firmware download failed: " + e.Error.Message, "ファームウェアのダウンロードに失敗しました：" + e.Error.Message);
+                    return;
+                }
+                upfirewarework.RunWorkerAsync(path);
+            };
+            downWebClient.DownloadFileCompleted += done;
+            downWebClient.DownloadFileAsync(new Uri(url), path);
+        }
+
+        //最大化与还原
+        private void maximizePic_Click(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Maximized)
+            {
+                this.WindowState = FormWindowState.Normal;
+                this.maximizePic.Image = Image.FromFile("Images/maximize.png");
+            }
+            else
+            {
+                this.WindowState = FormWindowState.Maximized;
+                this.maximizePic.Image = Image.FromFile("Images/recover.png");
+            }
+        }
+    }
+}
