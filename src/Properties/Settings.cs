@@ -47,5 +47,14 @@ namespace USBHandleKeyBoard_14.Properties
             get { return (string)this["Path"]; }
             set { this["Path"] = value; }
         }
+
+        /// <summary>更新服务器地址（放 version.txt、firmware.txt 和固件文件的目录）</summary>
+        [System.Configuration.UserScopedSetting]
+        [System.Configuration.DefaultSettingValue("http://127.0.0.1:8000/")]
+        public string UpdateUrl
+        {
+            get { return (string)this["UpdateUrl"]; }
+            set { this["UpdateUrl"] = value; }
+        }
     }
 }
