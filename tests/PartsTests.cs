@@ -5,7 +5,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using USBHandleKeyBoard;
 using USBHandleKeyBoard_14;
+using USBHandleKeyBoard_14.Model;
 using USBHandleKeyBoard_14.Properties;
 using Xunit;
 
@@ -108,6 +110,55 @@ public class PartsTests
         finally
         {
             Settings.Default.UpdateUrl = oldUrl;
+        }
+    }
+
+    // button35_Click opens buletoothSet on the open Bluetooth pedal: it reads the options when it
+    // opens and writes them on Save. Needs the EvleNoUSB stand-in (SIM_USB_DEVICES).
+    [Fact]
+    public void BluetoothOptionsAreReadAndWrittenToThePedal()
+    {
+        Environment.SetEnvironmentVariable("SIM_USB_DEVICES", "FS2016BT2_V3.6");
+        int oldLanguage = Settings.Default.Language;
+        Settings.Default.Language = 1;
+        PublicValue.p = EvleNoUSB.OpenUSBDeviceEx(0x1A86, 0xE027, 1);
+        PublicValue.dwBytesToRead = EvleNoUSB.GetInputLength(PublicValue.p);
+        PublicValue.dwBytesToWrite = EvleNoUSB.GetOutputLength(PublicValue.p);
+        try
+        {
+            bool pair, blue, endurance;
+            using (buletoothSet form = new buletoothSet())
+            {
+                form.Show();
+                Assert.NotEqual("", form.versionLbl.Text);
+                pair = !form.pairEN.Checked;
+                blue = !form.blueFlash.Checked;
+                endurance = !form.endurance.Checked;
+                form.pairTime.Value = form.pairTime.Value == 7 ? 9 : 7;
+                form.pairEN.Checked = pair;
+                form.blueFlash.Checked = blue;
+                form.endurance.Checked = endurance;
+                form.saveBtn.PerformClick();
+                Assert.Equal("保存成功", form.resultLbl.Text);
+                decimal time = form.pairTime.Value;
+                form.Close();
+
+                using (buletoothSet again = new buletoothSet())
+                {
+                    again.Show();
+                    Assert.Equal(time, again.pairTime.Value);
+                    Assert.Equal(pair, again.pairEN.Checked);
+                    Assert.Equal(blue, again.blueFlash.Checked);
+                    Assert.Equal(endurance, again.endurance.Checked);
+                    again.Close();
+                }
+            }
+        }
+        finally
+        {
+            EvleNoUSB.CloseUSBDevice(PublicValue.p);
+            PublicValue.p = new IntPtr(-1);
+            Settings.Default.Language = oldLanguage;
         }
     }
 
