@@ -813,7 +813,7 @@
             // 
             // mouseTxt4
             // 
-            this.mouseTxt4.Location = new System.Drawing.Point(60, 385);
+            this.mouseTxt4.Location = new System.Drawing.Point(60, 380);
             this.mouseTxt4.Name = "mouseTxt4";
             this.mouseTxt4.Size = new System.Drawing.Size(150, 23);
             this.mouseTxt4.Visible = false;
@@ -825,7 +825,7 @@
             // 
             // mouseTxt5
             // 
-            this.mouseTxt5.Location = new System.Drawing.Point(470, 385);
+            this.mouseTxt5.Location = new System.Drawing.Point(320, 380);
             this.mouseTxt5.Name = "mouseTxt5";
             this.mouseTxt5.Size = new System.Drawing.Size(150, 23);
             this.mouseTxt5.Visible = false;
@@ -837,9 +837,9 @@
             // 
             // mouseBtn4
             // 
-            this.mouseBtn4.Location = new System.Drawing.Point(215, 385);
+            this.mouseBtn4.Location = new System.Drawing.Point(180, 405);
             this.mouseBtn4.Name = "mouseBtn4";
-            this.mouseBtn4.Size = new System.Drawing.Size(40, 23);
+            this.mouseBtn4.Size = new System.Drawing.Size(30, 23);
             resources.ApplyResources(this.mouseBtn4, "mouseBtn4");
             this.mouseBtn4.UseVisualStyleBackColor = true;
             this.mouseBtn4.Visible = false;
@@ -847,9 +847,9 @@
             // 
             // mouseBtn5
             // 
-            this.mouseBtn5.Location = new System.Drawing.Point(625, 385);
+            this.mouseBtn5.Location = new System.Drawing.Point(440, 405);
             this.mouseBtn5.Name = "mouseBtn5";
-            this.mouseBtn5.Size = new System.Drawing.Size(40, 23);
+            this.mouseBtn5.Size = new System.Drawing.Size(30, 23);
             resources.ApplyResources(this.mouseBtn5, "mouseBtn5");
             this.mouseBtn5.UseVisualStyleBackColor = true;
             this.mouseBtn5.Visible = false;
@@ -869,7 +869,7 @@
             // 
             // key15
             // 
-            this.key15.Location = new System.Drawing.Point(265, 420);
+            this.key15.Location = new System.Drawing.Point(320, 420);
             this.key15.Name = "key15";
             this.key15.Size = new System.Drawing.Size(150, 23);
             this.key15.Visible = false;
@@ -881,9 +881,9 @@
             // 
             // key13
             // 
-            this.key13.Location = new System.Drawing.Point(470, 420);
+            this.key13.Location = new System.Drawing.Point(525, 420);
             this.key13.Name = "key13";
-            this.key13.Size = new System.Drawing.Size(150, 23);
+            this.key13.Size = new System.Drawing.Size(120, 23);
             this.key13.Visible = false;
             this.key13.Enter += new System.EventHandler(this.key_Enter);
             this.key13.MouseClick += new System.Windows.Forms.MouseEventHandler(this.key_MouseClick);
@@ -893,9 +893,9 @@
             // 
             // button24
             // 
-            this.button24.Location = new System.Drawing.Point(60, 455);
+            this.button24.Location = new System.Drawing.Point(212, 450);
             this.button24.Name = "button24";
-            this.button24.Size = new System.Drawing.Size(150, 28);
+            this.button24.Size = new System.Drawing.Size(30, 23);
             resources.ApplyResources(this.button24, "button24");
             this.button24.UseVisualStyleBackColor = true;
             this.button24.Visible = false;
@@ -903,9 +903,9 @@
             // 
             // button18
             // 
-            this.button18.Location = new System.Drawing.Point(265, 455);
+            this.button18.Location = new System.Drawing.Point(473, 450);
             this.button18.Name = "button18";
-            this.button18.Size = new System.Drawing.Size(150, 28);
+            this.button18.Size = new System.Drawing.Size(30, 23);
             resources.ApplyResources(this.button18, "button18");
             this.button18.UseVisualStyleBackColor = true;
             this.button18.Visible = false;
@@ -913,9 +913,9 @@
             // 
             // button31
             // 
-            this.button31.Location = new System.Drawing.Point(470, 455);
+            this.button31.Location = new System.Drawing.Point(615, 450);
             this.button31.Name = "button31";
-            this.button31.Size = new System.Drawing.Size(150, 28);
+            this.button31.Size = new System.Drawing.Size(30, 23);
             resources.ApplyResources(this.button31, "button31");
             this.button31.UseVisualStyleBackColor = true;
             this.button31.Visible = false;

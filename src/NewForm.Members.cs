@@ -120,16 +120,8 @@ namespace USBHandleKeyBoard_14
         //最大化与还原
         private void maximizePic_Click(object sender, EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Maximized)
-            {
-                this.WindowState = FormWindowState.Normal;
-                this.maximizePic.Image = Image.FromFile("Images/maximize.png");
-            }
-            else
-            {
-                this.WindowState = FormWindowState.Maximized;
-                this.maximizePic.Image = Image.FromFile("Images/recover.png");
-            }
+            this.WindowState = this.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+            this.maximizePic.Image = Image.FromFile(this.WindowState == FormWindowState.Maximized ? "Images/recover.png" : "Images/maximize.png");
         }
     }
 }
