@@ -1,4 +1,4 @@
-﻿namespace USBHandleKeyBoard_14
+namespace USBHandleKeyBoard_14
 {
     partial class NewForm
     {
