@@ -26,7 +26,24 @@ public class FormTests
         Settings.Default.Language = 1;
         Settings.Default.Path = "";
         using (NewForm form = new NewForm())
+        using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer())
         {
+            // A message box runs its own loop, which still ticks this timer: any window other than
+            // the main one is noted and closed, so the test fails instead of waiting on it.
+            string dialogs = "";
+            closer.Interval = 200;
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f != form)
+                    {
+                        dialogs += "[" + f.Text + "]";
+                        f.BeginInvoke(new Action(f.Close));
+                    }
+                }
+            };
+            closer.Start();
             form.Show();
             TextBox key6 = Field<TextBox>(form, "key6");
             Stopwatch sw = Stopwatch.StartNew();
@@ -35,6 +52,7 @@ public class FormTests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+            Assert.Equal("", dialogs);
             Assert.Equal("找到设备", Field<Label>(form, "stateLabel").Text);
             Assert.Equal("左键", key6.Text);
             Assert.Equal("右键", Field<TextBox>(form, "key15").Text);
