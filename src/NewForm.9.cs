@@ -173,6 +173,11 @@ namespace USBHandleKeyBoard_14
 
         private void changeSetting(int TempUnitType,int isClose)
         {
+            // The service keeps its own unit, which UnitOperate_Tick copies back at each tick.
+            _client.switchTempUnit(TempUnitType == 0 ? "1" : "2");
+            Settings.Default.unit = TempUnitType;
+            Settings.Default.IsClose = isClose;
+            Settings.Default.Save();
         }
 
         private void pictureBox44_Click(object sender, EventArgs e)

@@ -234,11 +234,12 @@ namespace USBHandleKeyBoard_14
 		}
 
 		/// <summary>
-		/// Shows the panel27 notice. timer1 hides it after 1300 ms and stops, so each call shows it
-		/// once.
+		/// Hands the unit and close choice to saveSetting and shows the panel27 notice. timer1 hides
+		/// it after 1300 ms and stops, so each call shows it once.
 		/// </summary>
 		private void showTip()
 		{
+			this.saveSetting(Settings.Default.unit, Settings.Default.IsClose);
 			this.panel27.Visible = true;
 			this.timer1.Start();
 		}
