@@ -12,6 +12,18 @@ namespace USBHandleKeyBoard_14.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono 把从未赋值的设置写成空值（UpdateUrl 读回为 ""）：保存前逐项赋值，写出的是当前值
+        /// </summary>
+        public override void Save()
+        {
+            foreach (System.Configuration.SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         /// <summary>界面语言：1 中文，2 English，3 日本語</summary>
         [System.Configuration.UserScopedSetting]
         [System.Configuration.DefaultSettingValue("1")]
