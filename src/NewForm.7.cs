@@ -1019,7 +1019,54 @@ namespace USBHandleKeyBoard_14
 
         private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            if (sender is CtrlComboBox)
+            {
+                // 快捷键列表：第一项是标题，选中的名称由 shortDic 给出按键（如“Ctrl+c”）
+                CtrlComboBox cmb = (CtrlComboBox)sender;
+                if (cmb.SelectedIndex < 1 || !ManageLeft())
+                {
+                    return;
+                }
+                KeyModel model = (KeyModel)tb.Tag;
+                ManageChecked(model);
+                // 与键盘输入相同：功能键在前，最后一段是按键
+                string keys = shortDic[cmb.SelectedValue.ToString()];
+                int last = keys.LastIndexOf('+');
+                model.Keychangtext = keys;
+                model.Func_code = last > 0 ? keys.Substring(0, last) : "";
+                model.Key_code = keys.Substring(last + 1);
+                model.Key_byte = KeyCodeConvertUSBCode.GetByte(model.Key_code);
+                checkBox1.Checked = model.Func_code.Contains("Alt");
+                checkBox2.Checked = model.Func_code.Contains("Ctrl");
+                checkBox3.Checked = model.Func_code.Contains("Windows");
+                checkBox4.Checked = model.Func_code.Contains("Shift");
+                tb.Text = model.Keychangtext;
+            }
+            else
+            {
+                // 设备选择框：第 N 项是 devices 中第 N 个设备 [pid, vid, index]；清空列表时为 -1
+                ComboBox cmb = (ComboBox)sender;
+                if (cmb.SelectedIndex == -1)
+                {
+                    return;
+                }
+                List<ushort> device = devices[cmb.SelectedIndex];
+                if (device[0] == selectPid && device[1] == selectVid && device[2] == selectDeviceIndex)
+                {
+                    return;
+                }
+                if (openDeviceThread != null)
+                {
+                    openDeviceThread.Join();
+                }
+                selectPid = device[0];
+                selectVid = device[1];
+                selectDeviceIndex = device[2];
+                // 两个选择框显示同一台设备（再次进入时上面的判断直接返回）
+                (cmb == comboBox3 ? comboBox5 : comboBox3).SelectedIndex = cmb.SelectedIndex;
+                StartDeviceThread();
+                loadDevice();
+            }
         }
 
     }
