@@ -733,6 +733,8 @@ namespace USBHandleKeyBoard_14
             // binding.
             cmb.DisplayMember = "StrText";
             cmb.ValueMember = "StrValue";
+            // 每次重建都从标题开始：与旧列表共用 al 的 CurrencyManager 会带上旧的选中项，并把它设给选中的按键
+            cmb.BindingContext = new BindingContext();
             // The name comes from the count of named combo boxes of the same type at the time of
             // the call.
             cmb.Name = getName(cmb);
