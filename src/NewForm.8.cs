@@ -867,9 +867,11 @@ namespace USBHandleKeyBoard_14
         }
         public void changeBlueBottom()
         {
+            button35.Visible = true;
         }
         public void resetBottomButtonLocation()
         {
+            button35.Visible = false;
         }
         private void checkBox25_Click(object sender, EventArgs e)
         {
@@ -1036,6 +1038,17 @@ namespace USBHandleKeyBoard_14
 
         }
 
+
+        /// <summary>
+        /// 点击连接图标：进入蓝牙配对模式
+        /// </summary>
+        private void pictureBox30_Click(object sender, EventArgs e)
+        {
+            if (!backgroundWorker1.IsBusy)
+            {
+                backgroundWorker1.RunWorkerAsync();
+            }
+        }
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {

@@ -74,6 +74,7 @@ namespace USBHandleKeyBoard_14
             this.button11 = new CCWin.SkinControl.SkinButton();
             this.button2 = new CCWin.SkinControl.SkinButton();
             this.button10 = new CCWin.SkinControl.SkinButton();
+            this.button35 = new CCWin.SkinControl.SkinButton();
             this.MOS3_TBX_01 = new System.Windows.Forms.TextBox();
             this.MOS3_TBX_02 = new System.Windows.Forms.TextBox();
             this.MOS3_TBX_03 = new System.Windows.Forms.TextBox();
@@ -587,6 +588,7 @@ namespace USBHandleKeyBoard_14
             this.panel3.Controls.Add(this.button11);
             this.panel3.Controls.Add(this.button2);
             this.panel3.Controls.Add(this.button10);
+            this.panel3.Controls.Add(this.button35);
             this.panel3.Location = new System.Drawing.Point(0, 0);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(672, 700);
@@ -620,6 +622,7 @@ namespace USBHandleKeyBoard_14
             this.pictureBox30.Location = new System.Drawing.Point(290, 18);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox30.Click += new System.EventHandler(this.pictureBox30_Click);
             // 
             // label23
             // 
@@ -1002,6 +1005,16 @@ namespace USBHandleKeyBoard_14
             resources.ApplyResources(this.button10, "button10");
             this.button10.UseVisualStyleBackColor = true;
             this.button10.Click += new System.EventHandler(this.button10_Click);
+            // 
+            // button35
+            // 
+            this.button35.Location = new System.Drawing.Point(560, 620);
+            this.button35.Name = "button35";
+            this.button35.Size = new System.Drawing.Size(100, 32);
+            resources.ApplyResources(this.button35, "button35");
+            this.button35.UseVisualStyleBackColor = true;
+            this.button35.Visible = false;
+            this.button35.Click += new System.EventHandler(this.button35_Click);
             // 
             // MOS3_TBX_01
             // 

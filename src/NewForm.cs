@@ -264,6 +264,7 @@ namespace USBHandleKeyBoard_14
         private TextBox testTip;
         private CCWin.SkinControl.SkinButton button2;
         private CCWin.SkinControl.SkinButton button10;
+        private CCWin.SkinControl.SkinButton button35;
         private Label lblVersion;
         private Label label24;
         private Label label23;
