@@ -66,6 +66,12 @@ namespace USBHandleKeyBoard_14
                 // sent to firmware above 3.4.
                 array[3] = (byte)(Model.ArryKeyModel.keylist.Count + 1);
                 array2[1] = (byte)(Model.ArryKeyModel.keylist.Count + 1);
+                // Each key's trigger (PressModel) in the layout ReadPressModel reads back: keys 1-7
+                // in array2[2..8], keys 8-15 in array3[1..8].
+                for (int i = 0; i < Model.ArryKeyModel.keylist.Count && i < 15; i++)
+                {
+                    (i < 7 ? array2 : array3)[i < 7 ? i + 2 : i - 6] = (byte)Model.ArryKeyModel.keylist[i].PressModel;
+                }
                 // Each key is first normalised by checkText, whose return value is not used, and
                 // then written. The first failed write stops the loop, so later keys are not sent.
                 foreach (Model.KeyModel key in Model.ArryKeyModel.keylist)
@@ -669,6 +675,10 @@ namespace USBHandleKeyBoard_14
             if (sendTestFlag)
             {
                 sendTestOrder();
+                // button2_Click hid the tip and showed the progress bar before the restore.
+                testTip.Visible = true;
+                progressBar2.Visible = false;
+                label47.Visible = false;
             }
 
             showDeviceSelect();
@@ -695,6 +705,34 @@ namespace USBHandleKeyBoard_14
             {
                 testTip.Visible = false;
             }
+        }
+
+        private void backgroundWorker2_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            saveSetting();
+        }
+
+        private void backgroundWorker2_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            progressBar2.Value = e.ProgressPercentage;
+            progressBar3.Value = e.ProgressPercentage;
+        }
+
+        /// <summary>
+        /// sendTestOrder touches the window, so timer2 runs it on the UI thread once the flag is set.
+        /// </summary>
+        private void saveBackground_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            sendTestFlag = true;
+        }
+
+        /// <summary>
+        /// After a save or a restore timer2 polls again (and hands over to load when the device is
+        /// gone).
+        /// </summary>
+        private void restartPolling(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            timer2.Start();
         }
 
         /// <summary>

@@ -2690,6 +2690,14 @@ namespace USBHandleKeyBoard_14
             // backgroundWorker2
             // 
             this.backgroundWorker2.WorkerReportsProgress = true;
+            this.backgroundWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker2_DoWork);
+            this.backgroundWorker2.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker2_ProgressChanged);
+            this.backgroundWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.restartPolling);
+            // 
+            // saveBackground
+            // 
+            this.saveBackground.DoWork += new System.ComponentModel.DoWorkEventHandler(this.saveBackground_DoWork);
+            this.saveBackground.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.restartPolling);
             // 
             // NewForm
             // 

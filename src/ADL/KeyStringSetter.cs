@@ -51,6 +51,7 @@ namespace USBHandleKeyBoard_14.ADL
             namesAndTags.Clear();
             namesAndTags.Add("ckbMouseLeft", mouseLeft);
             namesAndTags.Add("ckbMouseMiddle", mouseMiddle);
+            namesAndTags.Add("ckbMouseRight", mouseRight);
             namesAndTags.Add("DPIPlus", DPIPlus);
             namesAndTags.Add("DPIMinus", DPIMinus);
             namesAndTags.Add("DPISwitch", DPISwitch);
