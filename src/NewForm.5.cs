@@ -827,6 +827,9 @@ namespace USBHandleKeyBoard_14
             progressBar2.Value = 0;
             progressBar2.Visible = true;
             label47.Visible = true;
+            // The nine-key page (skinButton26) has its own bar, which saveSetting hides again.
+            progressBar3.Visible = sender == skinButton26;
+            label36.Visible = sender == skinButton26;
             backgroundWorker2.RunWorkerAsync();
 
             if (testTip.Visible) {
