@@ -1044,9 +1044,10 @@ namespace USBHandleKeyBoard_14
             }
             else
             {
-                // 设备选择框：第 N 项是 devices 中第 N 个设备 [pid, vid, index]；清空列表时为 -1
+                // 设备选择框：第 N 项是 devices 中第 N 个设备 [pid, vid, index]；清空列表时为 -1，
+                // refreshDeviceCmb 在清空前写入的标题也会选中旧列表中的一项，设备拔出后已不在 devices 中
                 ComboBox cmb = (ComboBox)sender;
-                if (cmb.SelectedIndex == -1)
+                if (cmb.SelectedIndex == -1 || cmb.SelectedIndex >= devices.Count)
                 {
                     return;
                 }
