@@ -16,6 +16,7 @@ namespace USBHandleKeyBoard_14
             this.pictureBox41 = new System.Windows.Forms.PictureBox();
             this.pictureBox43 = new System.Windows.Forms.PictureBox();
             this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.maximizePic = new System.Windows.Forms.PictureBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
@@ -290,6 +291,7 @@ namespace USBHandleKeyBoard_14
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.maximizePic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
@@ -317,6 +319,7 @@ namespace USBHandleKeyBoard_14
             this.panel2.Controls.Add(this.pictureBox41);
             this.panel2.Controls.Add(this.pictureBox43);
             this.panel2.Controls.Add(this.pictureBox44);
+            this.panel2.Controls.Add(this.pictureBox1);
             this.panel2.Controls.Add(this.pictureBox3);
             this.panel2.Controls.Add(this.maximizePic);
             this.panel2.Controls.Add(this.pictureBox2);
@@ -388,6 +391,17 @@ namespace USBHandleKeyBoard_14
             this.pictureBox44.Click += new System.EventHandler(this.pictureBox44_Click);
             this.pictureBox44.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseMove);
             this.pictureBox44.MouseLeave += new System.EventHandler(this.pictureBox_MouseLeave);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox1.BackColor = System.Drawing.Color.White;
+            this.pictureBox1.Location = new System.Drawing.Point(1141, 8);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(24, 24);
+            this.pictureBox1.Click += new System.EventHandler(this.pbx_setting_Click);
+            this.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox_MouseMove);
+            this.pictureBox1.MouseLeave += new System.EventHandler(this.pictureBox_MouseLeave);
             // 
             // pictureBox3
             // 
@@ -2682,6 +2696,11 @@ namespace USBHandleKeyBoard_14
             // 
             this.openFileDialog1.FileName = "openFileDialog1";
             // 
+            // upfirewarework
+            // 
+            this.upfirewarework.DoWork += new System.ComponentModel.DoWorkEventHandler(this.upfirewarework_DoWork);
+            this.upfirewarework.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.upfirewarework_RunWorkerCompleted);
+            // 
             // backgroundWorker1
             // 
             this.backgroundWorker1.WorkerReportsProgress = true;
@@ -2715,6 +2734,7 @@ namespace USBHandleKeyBoard_14
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.maximizePic)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();

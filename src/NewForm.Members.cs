@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CCWin;
 using USBHandleKeyBoard_14.ADL;
@@ -115,6 +116,47 @@ namespace USBHandleKeyBoard_14
             };
             downWebClient.DownloadFileCompleted += done;
             downWebClient.DownloadFileAsync(new Uri(url), path);
+        }
+
+        /// <summary>
+        /// usbNotify 交给 ISP 库作 PnP 回调，库可能随时调用，委托须一直被引用
+        /// </summary>
+        static mPCH55X_USB_NOTIFY_ROUTINE usbNotifyRoutine = usbNotify;
+
+        /// <summary>
+        /// 通过 ISP 库把下载的固件（e.Argument）写入处于 boot 模式的设备，结果放在 e.Result
+        /// </summary>
+        private void upfirewarework_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            _CH55xISPSETTING opt = new _CH55xISPSETTING { IsEnableUsbPnpNotify = true, IsMcuResetAfterIsp = true, UsbPnpNotifyRoutine = usbNotifyRoutine };
+            EvleNoUSBDownload.WCH55x_SetIspOption(ref opt);
+            _ISP55XDEVICEINFOR info = new _ISP55XDEVICEINFOR();
+            if (EvleNoUSBDownload.WCH55x_EnumDevices(IntPtr.Zero, 16) == 0 || !EvleNoUSBDownload.WCH55x_GetIspDeviceInfor(0, ref info))
+            {
+                e.Result = false;
+                return;
+            }
+            IntPtr dn = Marshal.StringToHGlobalAnsi((string)e.Argument);
+            try
+            {
+                e.Result = EvleNoUSBDownload.WCH55x_FlashProgram((uint)info.Index, dn, IntPtr.Zero);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(dn);
+            }
+        }
+
+        private void upfirewarework_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null && (bool)e.Result)
+            {
+                ShowMessage("固件升级成功", "Firmware update succeeded", "ファームウェアの更新に成功しました");
+            }
+            else
+            {
+                ShowMessage("固件升级失败", "Firmware update failed", "ファームウェアの更新に失敗しました");
+            }
         }
 
         //最大化与还原

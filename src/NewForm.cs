@@ -508,6 +508,7 @@ namespace USBHandleKeyBoard_14
             Describe.setTip(pictureBox41, "帮助", "help", "手伝いをする");
             Describe.setTip(pictureBox42, "软键盘", "Soft keyboard", "ソフトキーボード");
             Describe.setTip(pictureBox43, "检查更新", "Check the update", "更新をチェックする");
+            Describe.setTip(pictureBox1, "检查固件更新", "Check the firmware update", "ファームウェアの更新をチェックする");
 
             Describe.setTip(button11, "清空选中的文本框", "Clears the selected text box", "テキストボックスの内容をゼロにする");
             Describe.setTip(button10, "保存所有按键", "Save all key", "ボタンを保存します");

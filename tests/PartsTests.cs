@@ -162,7 +162,7 @@ public class PartsTests
         }
     }
 
-    private static int FreePort()
+    internal static int FreePort()
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -171,7 +171,7 @@ public class PartsTests
         return port;
     }
 
-    private static void WaitForServer(int port)
+    internal static void WaitForServer(int port)
     {
         for (int i = 0; i < 100; i++)
         {
