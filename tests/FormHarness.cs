@@ -23,6 +23,10 @@ public sealed class FormHarness : IDisposable
     /// <summary>Opens the window on the simulated devices (null: the default pedal).</summary>
     public FormHarness(string devices, int language = 1)
     {
+        // The stand-in plugs in factory-fresh devices when the list changes at a scan: unplug
+        // everything first, so that no test sees what another one wrote.
+        Environment.SetEnvironmentVariable("SIM_USB_DEVICES", ";");
+        USBHandleKeyBoard.EvleNoUSB.OpenUSBDeviceEx(0x1A86, 0xE027, 1);
         Environment.SetEnvironmentVariable("SIM_USB_DEVICES", devices);
         // Images/ and file/ are opened relative to the working directory, as from bin/.
         Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
