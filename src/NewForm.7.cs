@@ -1029,13 +1029,9 @@ namespace USBHandleKeyBoard_14
                 }
                 KeyModel model = (KeyModel)tb.Tag;
                 ManageChecked(model);
-                // 与键盘输入相同：功能键在前，最后一段是按键
-                string keys = shortDic[cmb.SelectedValue.ToString()];
-                int last = keys.LastIndexOf('+');
-                model.Keychangtext = keys;
-                model.Func_code = last > 0 ? keys.Substring(0, last) : "";
-                model.Key_code = keys.Substring(last + 1);
-                model.Key_byte = KeyCodeConvertUSBCode.GetByte(model.Key_code);
+                // 与键盘输入相同
+                model.Keychangtext = shortDic[cmb.SelectedValue.ToString()];
+                SetCombination(model, model.Keychangtext);
                 checkBox1.Checked = model.Func_code.Contains("Alt");
                 checkBox2.Checked = model.Func_code.Contains("Ctrl");
                 checkBox3.Checked = model.Func_code.Contains("Windows");

@@ -80,12 +80,8 @@ namespace USBHandleKeyBoard_14
                 }
                 else if (text.Contains("+"))
                 {
-                    // 功能键在前，最后一段是按键
-                    int last = text.LastIndexOf('+');
                     kdl.Combin = 3;
-                    kdl.Func_code = text.Substring(0, last);
-                    kdl.Key_code = text.Substring(last + 1);
-                    kdl.Key_byte = KeyCodeConvertUSBCode.GetByte(kdl.Key_code);
+                    SetCombination(kdl, text);
                 }
                 else
                 {
@@ -95,6 +91,17 @@ namespace USBHandleKeyBoard_14
                 }
                 ArryKeyModel.keylist.Add(kdl);
             }
+        }
+
+        /// <summary>
+        /// 按“Ctrl+c”这样的组合键文本设置功能键和按键：功能键在前，最后一段是按键
+        /// </summary>
+        private void SetCombination(KeyModel model, string keys)
+        {
+            int last = keys.LastIndexOf('+');
+            model.Func_code = last > 0 ? keys.Substring(0, last) : "";
+            model.Key_code = keys.Substring(last + 1);
+            model.Key_byte = KeyCodeConvertUSBCode.GetByte(model.Key_code);
         }
 
         /// <summary>
