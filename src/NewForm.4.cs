@@ -122,9 +122,10 @@ namespace USBHandleKeyBoard_14
                 case 1:
                 case 3:
                     {
-                        // Same split rule as in key_MouseClick. In this method the modifier boxes
-                        // are only ever checked, never cleared.
-                        foreach (string str2 in box.Text.Split(new char[] { '+' }))
+                        // Same split rule as in key_MouseClick, on Keychangtext, which keeps the case
+                        // the box drops. In this method the modifier boxes are only ever checked,
+                        // never cleared.
+                        foreach (string str2 in model.Keychangtext.Split(new char[] { '+' }))
                         {
                             if (str2.Contains("Alt"))
                             {
@@ -659,7 +660,7 @@ namespace USBHandleKeyBoard_14
                 case 3:
                     {
                         this.button5.PerformClick();
-                        string[] strArray = box.Text.Split(new char[] { '+' });
+                        string[] strArray = tag2.Keychangtext.Split(new char[] { '+' });
                         // Modifiers are cleared first so ones from the previously selected key do
                         // not stay checked.
                         this.checkBox1.Checked = false;

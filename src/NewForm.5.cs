@@ -816,9 +816,10 @@ namespace USBHandleKeyBoard_14
                     }
                 }
             }
-            // load and timer2 are stopped and the progress bar is reset to 0 of 100 before
+            // load, timer2 and readTH are stopped and the progress bar is reset to 0 of 100 before
             // backgroundWorker2 starts. RunWorkerAsync throws InvalidOperationException if the
             // worker is still busy.
+            readTH.Enabled = false;
             load.Stop();
             load.Enabled = false;
             timer2.Stop();

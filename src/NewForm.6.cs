@@ -516,13 +516,14 @@ namespace USBHandleKeyBoard_14
                     if (text2.Contains("+"))
                     {
                         string[] array = text2.Split('+');
-                        foreach (string text3 in array)
+                        for (int i = 0; i < array.Length; i++)
                         {
-                            if (!text3.Contains("Ctrl") && !text3.Contains("Alt") && !text3.Contains("Windows") && !text3.Contains("Shift"))
+                            if (!array[i].Contains("Ctrl") && !array[i].Contains("Alt") && !array[i].Contains("Windows") && !array[i].Contains("Shift"))
                             {
-                                text2 = text2.Replace(text3, text);
+                                array[i] = text;
                             }
                         }
+                        text2 = string.Join("+", array);
                     }
                     else if (!text2.Contains("Ctrl") && !text2.Contains("Alt") && !text2.Contains("Windows") && !text2.Contains("Shift"))
                     {
@@ -690,8 +691,9 @@ namespace USBHandleKeyBoard_14
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // Both timers are stopped so their device polling does not run while saveBackground
+            // The timers are stopped so their device polling does not run while saveBackground
             // writes to the device.
+            readTH.Enabled = false;
             load.Stop();
             load.Enabled = false;
             timer2.Stop();
@@ -728,11 +730,12 @@ namespace USBHandleKeyBoard_14
 
         /// <summary>
         /// After a save or a restore timer2 polls again (and hands over to load when the device is
-        /// gone).
+        /// gone), and readTH reads the temperature again.
         /// </summary>
         private void restartPolling(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             timer2.Start();
+            readTH.Enabled = true;
         }
 
         /// <summary>

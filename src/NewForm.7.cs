@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -167,7 +167,9 @@ namespace USBHandleKeyBoard_14
             Style.Describe.refreshTip();
 
             //重新调整分组大小
-            if (!radioButton4.Visible)
+            // radioButton4.Visible also reads false while the form or the keyboard tab is hidden,
+            // so only a group that is shown can tell whether radioButton4 itself is hidden.
+            if (groupBox3.Visible && !radioButton4.Visible)
             {
                 // Without radioButton4, the group ends 8 px below radioButton3. radioButton3 at
                 // Y=100 with height 20 gives a height of 128.
@@ -669,7 +671,9 @@ namespace USBHandleKeyBoard_14
                 case 1:
                 case 3:
                     button5.PerformClick();
-                    string comboxtext = olk.Text;
+                    // The box shows Combin 1 and 3 lower-cased, so the modifiers are read from
+                    // Keychangtext, which keeps their case.
+                    string comboxtext = km1.Keychangtext;
 
                     // "Ctrl+Alt+A" splits into three parts and checks checkBox2 and checkBox1.
                     // Matching is by substring. Each part ticks at most one box, tested in the

@@ -935,17 +935,18 @@ namespace USBHandleKeyBoard_14
                                 string[] s_list = oldValue.Split('+');
 
 
-                                foreach (var s in s_list)
+                                for (int i = 0; i < s_list.Length; i++)
                                 {
-                                    if (s.Contains("Ctrl") || s.Contains("Alt") || s.Contains("Windows") || s.Contains("Shift"))
+                                    if (s_list[i].Contains("Ctrl") || s_list[i].Contains("Alt") || s_list[i].Contains("Windows") || s_list[i].Contains("Shift"))
                                     {
                                         //跳过  采用功能键方式传值  修饰键
                                     }
                                     else
                                     {
-                                        oldValue = oldValue.Replace(s, conbinValue);
+                                        s_list[i] = conbinValue;
                                     }
                                 }
+                                oldValue = string.Join("+", s_list);
                             }
                             else
                             {
