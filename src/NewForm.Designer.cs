@@ -1582,7 +1582,7 @@ namespace USBHandleKeyBoard_14
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(36, 30);
             this.button5.Tag = "1";
-            resources.ApplyResources(this.button5, "button5");
+            this.button5.Text = "∨";
             this.button5.UseVisualStyleBackColor = true;
             this.button5.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1627,7 +1627,7 @@ namespace USBHandleKeyBoard_14
             this.button6.Name = "button6";
             this.button6.Size = new System.Drawing.Size(36, 30);
             this.button6.Tag = "2";
-            resources.ApplyResources(this.button6, "button6");
+            this.button6.Text = "∨";
             this.button6.UseVisualStyleBackColor = true;
             this.button6.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1672,7 +1672,7 @@ namespace USBHandleKeyBoard_14
             this.button7.Name = "button7";
             this.button7.Size = new System.Drawing.Size(36, 30);
             this.button7.Tag = "3";
-            resources.ApplyResources(this.button7, "button7");
+            this.button7.Text = "∨";
             this.button7.UseVisualStyleBackColor = true;
             this.button7.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1717,7 +1717,7 @@ namespace USBHandleKeyBoard_14
             this.button8.Name = "button8";
             this.button8.Size = new System.Drawing.Size(36, 30);
             this.button8.Tag = "4";
-            resources.ApplyResources(this.button8, "button8");
+            this.button8.Text = "∨";
             this.button8.UseVisualStyleBackColor = true;
             this.button8.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1762,7 +1762,7 @@ namespace USBHandleKeyBoard_14
             this.button9.Name = "button9";
             this.button9.Size = new System.Drawing.Size(36, 30);
             this.button9.Tag = "5";
-            resources.ApplyResources(this.button9, "button9");
+            this.button9.Text = "∨";
             this.button9.UseVisualStyleBackColor = true;
             this.button9.Click += new System.EventHandler(this.label_Click);
             // 

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,6 +20,28 @@ public class FormTests
             Assert.Equal("中键", h.Field<TextBox>("key13").Text);
             Assert.True(key6.Visible);
             Assert.Contains("Key3: 中键", h.Field<string>("notifyStr"));
+        }
+    }
+
+    // On a MOS9T whose keyboard key (MOS8K_T4, Windows+e) was shown last, a change of language
+    // reloads the device; selecting that key again shows the keyboard editor, in English and
+    // back in Chinese.
+    [Fact]
+    public void KeyboardTabShowsItsEditorAfterALanguageChange()
+    {
+        using (FormHarness h = new FormHarness("MOS9T_V3.6"))
+        {
+            TextBox key = h.Field<TextBox>("MOS8K_T4");
+            Assert.True(h.Until(() => key.Text != ""));
+            h.Call("key_Enter", key, EventArgs.Empty);
+            foreach (int language in new[] { 1, 0 })
+            {
+                h.Field<ComboBox>("comboBox1").SelectedIndex = language;
+                h.Call("key_Enter", key, EventArgs.Empty);
+                Assert.Equal(0, h.Field<TabControl>("tabControl1").SelectedIndex);
+                Assert.True(h.Field<Panel>("keyboardPanel").Visible, "language " + language);
+            }
+            Assert.Equal("", h.Dialogs);
         }
     }
 }
