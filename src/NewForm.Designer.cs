@@ -633,6 +633,7 @@ namespace USBHandleKeyBoard_14
             // pictureBox30
             // 
             this.pictureBox30.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox30.Image = System.Drawing.Image.FromFile("Images/connect.png");
             this.pictureBox30.Location = new System.Drawing.Point(290, 18);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(20, 20);
