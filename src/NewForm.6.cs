@@ -679,6 +679,9 @@ namespace USBHandleKeyBoard_14
                 testTip.Visible = true;
                 progressBar2.Visible = false;
                 label47.Visible = false;
+                progressBar3.Visible = false;
+                label36.Text = testTip.Text;
+                label36.ForeColor = testTip.ForeColor;
             }
 
             showDeviceSelect();
@@ -700,6 +703,11 @@ namespace USBHandleKeyBoard_14
             progressBar2.Value = 0;
             progressBar2.Visible = true;
             label47.Visible = true;
+            // The nine-key page (skinButton25) shows the restore on its own bar and its result in
+            // label36, which timer2_Tick fills.
+            progressBar3.Visible = sender == skinButton25;
+            label36.Visible = sender == skinButton25;
+            label36.Text = "";
             saveBackground.RunWorkerAsync();
             if (testTip.Visible)
             {

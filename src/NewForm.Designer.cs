@@ -1477,7 +1477,7 @@ namespace USBHandleKeyBoard_14
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(540, 584);
+            this.label36.Location = new System.Drawing.Point(30, 525);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(40, 17);
             this.label36.Text = "";

@@ -59,4 +59,24 @@ public class SaveTests
             Assert.Equal("", h.Dialogs);
         }
     }
+
+    // 恢复默认 on the nine-key page (skinButton25) shows that page's bar while it runs and the
+    // device test's result in label36 beside it afterwards.
+    [Fact]
+    public void RestoreOnTheNineKeyPageShowsItsProgressAndResult()
+    {
+        using (FormHarness h = new FormHarness("MOS9T_V3.6"))
+        {
+            ProgressBar bar = h.Field<ProgressBar>("progressBar3");
+            Label result = h.Field<Label>("label36");
+            Assert.True(h.Until(() => h.Field<TextBox>("MOS8K_T4").Text != ""));
+            h.Field<Button>("skinButton25").PerformClick();
+            Assert.True(bar.Visible);
+            Assert.True(h.Until(() => result.Text != ""));
+            Assert.Equal("设备测试结果正常", result.Text);
+            Assert.True(result.Visible);
+            Assert.False(bar.Visible);
+            Assert.Equal("", h.Dialogs);
+        }
+    }
 }
