@@ -827,9 +827,13 @@ namespace USBHandleKeyBoard_14
             progressBar2.Value = 0;
             progressBar2.Visible = true;
             label47.Visible = true;
-            // The nine-key page (skinButton26) has its own bar, which saveSetting hides again.
+            // The nine-key page (skinButton26) and the 2MOS3 page (skinButton10) have their own
+            // bar, which saveSetting hides again.
             progressBar3.Visible = sender == skinButton26;
             label36.Visible = sender == skinButton26;
+            progressBar1.Visible = sender == skinButton10;
+            label6.Visible = sender == skinButton10;
+            label36.Text = label6.Text = "";
             backgroundWorker2.RunWorkerAsync();
 
             if (testTip.Visible) {

@@ -139,6 +139,8 @@ namespace USBHandleKeyBoard_14
                             label47.Visible = false;
                             progressBar3.Visible = false;
                             label36.Visible = false;
+                            progressBar1.Visible = false;
+                            label6.Visible = false;
                         }));
                         // Reading back after a successful write makes the displayed mapping
                         // reflect what the device now holds. Press modes are only read from
@@ -176,6 +178,8 @@ namespace USBHandleKeyBoard_14
                             label47.Visible = false;
                             progressBar3.Visible = false;
                             label36.Visible = false;
+                            progressBar1.Visible = false;
+                            label6.Visible = false;
                         }));
                     }
                 }
@@ -680,8 +684,9 @@ namespace USBHandleKeyBoard_14
                 progressBar2.Visible = false;
                 label47.Visible = false;
                 progressBar3.Visible = false;
-                label36.Text = testTip.Text;
-                label36.ForeColor = testTip.ForeColor;
+                progressBar1.Visible = false;
+                label36.Text = label6.Text = testTip.Text;
+                label36.ForeColor = label6.ForeColor = testTip.ForeColor;
             }
 
             showDeviceSelect();
@@ -703,11 +708,14 @@ namespace USBHandleKeyBoard_14
             progressBar2.Value = 0;
             progressBar2.Visible = true;
             label47.Visible = true;
-            // The nine-key page (skinButton25) shows the restore on its own bar and its result in
-            // label36, which timer2_Tick fills.
+            // The nine-key page (skinButton25) and the 2MOS3 page (skinButton9) show the restore
+            // on their own bar and its result in label36 or label6, which timer2_Tick fills.
             progressBar3.Visible = sender == skinButton25;
             label36.Visible = sender == skinButton25;
-            label36.Text = "";
+            progressBar1.Visible = sender == skinButton9;
+            label6.Visible = sender == skinButton9;
+            progressBar3.Value = progressBar1.Value = 0;
+            label36.Text = label6.Text = "";
             saveBackground.RunWorkerAsync();
             if (testTip.Visible)
             {
@@ -724,6 +732,7 @@ namespace USBHandleKeyBoard_14
         {
             progressBar2.Value = e.ProgressPercentage;
             progressBar3.Value = e.ProgressPercentage;
+            progressBar1.Value = e.ProgressPercentage;
         }
 
         /// <summary>

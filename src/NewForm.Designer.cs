@@ -79,6 +79,11 @@ namespace USBHandleKeyBoard_14
             this.MOS3_TBX_01 = new System.Windows.Forms.TextBox();
             this.MOS3_TBX_02 = new System.Windows.Forms.TextBox();
             this.MOS3_TBX_03 = new System.Windows.Forms.TextBox();
+            this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.label6 = new System.Windows.Forms.Label();
+            this.skinButton8 = new CCWin.SkinControl.SkinButton();
+            this.skinButton9 = new CCWin.SkinControl.SkinButton();
+            this.skinButton10 = new CCWin.SkinControl.SkinButton();
             this.panel10 = new System.Windows.Forms.Panel();
             this.NotFoundPbx = new System.Windows.Forms.PictureBox();
             this.label7 = new System.Windows.Forms.Label();
@@ -515,6 +520,11 @@ namespace USBHandleKeyBoard_14
             this.tabPage7.Controls.Add(this.MOS3_TBX_01);
             this.tabPage7.Controls.Add(this.MOS3_TBX_02);
             this.tabPage7.Controls.Add(this.MOS3_TBX_03);
+            this.tabPage7.Controls.Add(this.progressBar1);
+            this.tabPage7.Controls.Add(this.label6);
+            this.tabPage7.Controls.Add(this.skinButton8);
+            this.tabPage7.Controls.Add(this.skinButton9);
+            this.tabPage7.Controls.Add(this.skinButton10);
             this.tabPage7.Location = new System.Drawing.Point(4, 5);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Size = new System.Drawing.Size(672, 700);
@@ -1063,6 +1073,50 @@ namespace USBHandleKeyBoard_14
             this.MOS3_TBX_03.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtkey1_KeyUp);
             this.MOS3_TBX_03.MouseMove += new System.Windows.Forms.MouseEventHandler(this.key_MouseMove);
             this.MOS3_TBX_03.MouseLeave += new System.EventHandler(this.key_MouseLeave);
+            // 
+            // progressBar1
+            // 
+            this.progressBar1.Location = new System.Drawing.Point(30, 585);
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.Size = new System.Drawing.Size(500, 15);
+            this.progressBar1.Visible = false;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(30, 525);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(40, 17);
+            this.label6.Text = "";
+            this.label6.Visible = false;
+            // 
+            // skinButton8
+            // 
+            this.skinButton8.Location = new System.Drawing.Point(130, 620);
+            this.skinButton8.Name = "skinButton8";
+            this.skinButton8.Size = new System.Drawing.Size(110, 32);
+            resources.ApplyResources(this.skinButton8, "skinButton8");
+            this.skinButton8.UseVisualStyleBackColor = true;
+            this.skinButton8.Click += new System.EventHandler(this.button11_Click);
+            this.skinButton8.MouseClick += new System.Windows.Forms.MouseEventHandler(this.button11_MouseClick);
+            // 
+            // skinButton9
+            // 
+            this.skinButton9.Location = new System.Drawing.Point(280, 620);
+            this.skinButton9.Name = "skinButton9";
+            this.skinButton9.Size = new System.Drawing.Size(110, 32);
+            resources.ApplyResources(this.skinButton9, "skinButton9");
+            this.skinButton9.UseVisualStyleBackColor = true;
+            this.skinButton9.Click += new System.EventHandler(this.button2_Click);
+            // 
+            // skinButton10
+            // 
+            this.skinButton10.Location = new System.Drawing.Point(430, 620);
+            this.skinButton10.Name = "skinButton10";
+            this.skinButton10.Size = new System.Drawing.Size(110, 32);
+            resources.ApplyResources(this.skinButton10, "skinButton10");
+            this.skinButton10.UseVisualStyleBackColor = true;
+            this.skinButton10.Click += new System.EventHandler(this.button10_Click);
             // 
             // panel10
             // 

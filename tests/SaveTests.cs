@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using USBHandleKeyBoard_14;
 using USBHandleKeyBoard_14.ADL;
 using USBHandleKeyBoard_14.Model;
 using Xunit;
@@ -76,6 +78,39 @@ public class SaveTests
             Assert.Equal("设备测试结果正常", result.Text);
             Assert.True(result.Visible);
             Assert.False(bar.Visible);
+            Assert.Equal("", h.Dialogs);
+        }
+    }
+
+    // The 2MOS3 page has its own 清空 / 恢复默认 / 保存 row (skinButton8..10): a key given Ctrl+c is
+    // saved with progressBar1 showing, and the restore brings back a and shows its result in label6.
+    [Fact]
+    public void TwoMos3PageSavesAndRestoresItsKeys()
+    {
+        using (FormHarness h = new FormHarness("2MOS3_V3.6"))
+        {
+            TextBox key = h.Field<TextBox>("MOS3_TBX_01");
+            ProgressBar bar = h.Field<ProgressBar>("progressBar1");
+            Assert.True(h.Until(() => key.Text == "a"));
+            h.Answer = f =>
+            {
+                Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK" || b.Text == "确定");
+                if (ok != null) f.BeginInvoke(new Action(ok.PerformClick));
+                return ok != null;
+            };
+            h.Call("key_Enter", key, EventArgs.Empty);
+            h.Field<TabControl>("tabControl1").SelectedIndex = 0;
+            h.Field<CtrlComboBox>("ccb").SelectedIndex = 1;   // 复制, Ctrl+c
+            h.Field<Button>("skinButton10").PerformClick();
+            Assert.True(bar.Visible);
+            Assert.True(h.Until(() => !bar.Visible && h.Field<Timer>("timer2").Enabled));
+            DeviceADL.ReadKey();
+            Assert.Equal("Ctrl+c", ArryKeyModel.keylist[0].Keyvalue);
+
+            h.Field<Button>("skinButton9").PerformClick();
+            Assert.True(h.Until(() => h.Field<Label>("label6").Text != ""));
+            Assert.Equal("设备测试结果正常", h.Field<Label>("label6").Text);
+            Assert.Equal("a", key.Text);
             Assert.Equal("", h.Dialogs);
         }
     }
