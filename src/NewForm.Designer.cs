@@ -79,6 +79,11 @@ namespace USBHandleKeyBoard_14
             this.MOS3_TBX_01 = new System.Windows.Forms.TextBox();
             this.MOS3_TBX_02 = new System.Windows.Forms.TextBox();
             this.MOS3_TBX_03 = new System.Windows.Forms.TextBox();
+            this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.label6 = new System.Windows.Forms.Label();
+            this.skinButton8 = new CCWin.SkinControl.SkinButton();
+            this.skinButton9 = new CCWin.SkinControl.SkinButton();
+            this.skinButton10 = new CCWin.SkinControl.SkinButton();
             this.panel10 = new System.Windows.Forms.Panel();
             this.NotFoundPbx = new System.Windows.Forms.PictureBox();
             this.label7 = new System.Windows.Forms.Label();
@@ -515,6 +520,11 @@ namespace USBHandleKeyBoard_14
             this.tabPage7.Controls.Add(this.MOS3_TBX_01);
             this.tabPage7.Controls.Add(this.MOS3_TBX_02);
             this.tabPage7.Controls.Add(this.MOS3_TBX_03);
+            this.tabPage7.Controls.Add(this.progressBar1);
+            this.tabPage7.Controls.Add(this.label6);
+            this.tabPage7.Controls.Add(this.skinButton8);
+            this.tabPage7.Controls.Add(this.skinButton9);
+            this.tabPage7.Controls.Add(this.skinButton10);
             this.tabPage7.Location = new System.Drawing.Point(4, 5);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Size = new System.Drawing.Size(672, 700);
@@ -633,6 +643,7 @@ namespace USBHandleKeyBoard_14
             // pictureBox30
             // 
             this.pictureBox30.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox30.Image = System.Drawing.Image.FromFile("Images/connect.png");
             this.pictureBox30.Location = new System.Drawing.Point(290, 18);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(20, 20);
@@ -1063,6 +1074,50 @@ namespace USBHandleKeyBoard_14
             this.MOS3_TBX_03.MouseMove += new System.Windows.Forms.MouseEventHandler(this.key_MouseMove);
             this.MOS3_TBX_03.MouseLeave += new System.EventHandler(this.key_MouseLeave);
             // 
+            // progressBar1
+            // 
+            this.progressBar1.Location = new System.Drawing.Point(30, 585);
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.Size = new System.Drawing.Size(500, 15);
+            this.progressBar1.Visible = false;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(30, 525);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(40, 17);
+            this.label6.Text = "";
+            this.label6.Visible = false;
+            // 
+            // skinButton8
+            // 
+            this.skinButton8.Location = new System.Drawing.Point(130, 620);
+            this.skinButton8.Name = "skinButton8";
+            this.skinButton8.Size = new System.Drawing.Size(110, 32);
+            resources.ApplyResources(this.skinButton8, "skinButton8");
+            this.skinButton8.UseVisualStyleBackColor = true;
+            this.skinButton8.Click += new System.EventHandler(this.button11_Click);
+            this.skinButton8.MouseClick += new System.Windows.Forms.MouseEventHandler(this.button11_MouseClick);
+            // 
+            // skinButton9
+            // 
+            this.skinButton9.Location = new System.Drawing.Point(280, 620);
+            this.skinButton9.Name = "skinButton9";
+            this.skinButton9.Size = new System.Drawing.Size(110, 32);
+            resources.ApplyResources(this.skinButton9, "skinButton9");
+            this.skinButton9.UseVisualStyleBackColor = true;
+            this.skinButton9.Click += new System.EventHandler(this.button2_Click);
+            // 
+            // skinButton10
+            // 
+            this.skinButton10.Location = new System.Drawing.Point(430, 620);
+            this.skinButton10.Name = "skinButton10";
+            this.skinButton10.Size = new System.Drawing.Size(110, 32);
+            resources.ApplyResources(this.skinButton10, "skinButton10");
+            this.skinButton10.UseVisualStyleBackColor = true;
+            this.skinButton10.Click += new System.EventHandler(this.button10_Click);
+            // 
             // panel10
             // 
             this.panel10.Controls.Add(this.NotFoundPbx);
@@ -1476,7 +1531,7 @@ namespace USBHandleKeyBoard_14
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(540, 584);
+            this.label36.Location = new System.Drawing.Point(30, 525);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(40, 17);
             this.label36.Text = "";
@@ -1582,7 +1637,7 @@ namespace USBHandleKeyBoard_14
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(36, 30);
             this.button5.Tag = "1";
-            resources.ApplyResources(this.button5, "button5");
+            this.button5.Text = "∨";
             this.button5.UseVisualStyleBackColor = true;
             this.button5.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1627,7 +1682,7 @@ namespace USBHandleKeyBoard_14
             this.button6.Name = "button6";
             this.button6.Size = new System.Drawing.Size(36, 30);
             this.button6.Tag = "2";
-            resources.ApplyResources(this.button6, "button6");
+            this.button6.Text = "∨";
             this.button6.UseVisualStyleBackColor = true;
             this.button6.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1672,7 +1727,7 @@ namespace USBHandleKeyBoard_14
             this.button7.Name = "button7";
             this.button7.Size = new System.Drawing.Size(36, 30);
             this.button7.Tag = "3";
-            resources.ApplyResources(this.button7, "button7");
+            this.button7.Text = "∨";
             this.button7.UseVisualStyleBackColor = true;
             this.button7.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1717,7 +1772,7 @@ namespace USBHandleKeyBoard_14
             this.button8.Name = "button8";
             this.button8.Size = new System.Drawing.Size(36, 30);
             this.button8.Tag = "4";
-            resources.ApplyResources(this.button8, "button8");
+            this.button8.Text = "∨";
             this.button8.UseVisualStyleBackColor = true;
             this.button8.Click += new System.EventHandler(this.label_Click);
             // 
@@ -1762,7 +1817,7 @@ namespace USBHandleKeyBoard_14
             this.button9.Name = "button9";
             this.button9.Size = new System.Drawing.Size(36, 30);
             this.button9.Tag = "5";
-            resources.ApplyResources(this.button9, "button9");
+            this.button9.Text = "∨";
             this.button9.UseVisualStyleBackColor = true;
             this.button9.Click += new System.EventHandler(this.label_Click);
             // 
