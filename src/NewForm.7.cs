@@ -56,6 +56,12 @@ namespace USBHandleKeyBoard_14
             // A new combo box is built on every language change, and readShortcurt binds it to al.
             ccb = getCtrlComBox();
             this.keyboardPanel.Controls.Add(ccb);
+            // Only the Japanese branch shows the 無変換/変換/カナ row and moves comboBox2 below it;
+            // every language starts from the designer layout.
+            checkBox24.Visible = false;
+            checkBox25.Visible = false;
+            checkBox26.Visible = false;
+            comboBox2.Location = new Point(80, 110);
            
             if (comboBox1.SelectedIndex == 0)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,13 +35,15 @@ public class FormTests
             TextBox key = h.Field<TextBox>("MOS8K_T4");
             Assert.True(h.Until(() => key.Text != ""));
             h.Call("key_Enter", key, EventArgs.Empty);
-            foreach (int language in new[] { 1, 0 })
+            foreach (int language in new[] { 1, 2, 0 })
             {
                 h.Field<ComboBox>("comboBox1").SelectedIndex = language;
                 h.Call("key_Enter", key, EventArgs.Empty);
                 Assert.Equal(0, h.Field<TabControl>("tabControl1").SelectedIndex);
                 Assert.True(h.Field<Panel>("keyboardPanel").Visible, "language " + language);
             }
+            Assert.False(h.Field<CheckBox>("checkBox24").Visible);
+            Assert.Equal(new Point(80, 110), h.Field<ComboBox>("comboBox2").Location);
             Assert.Equal("", h.Dialogs);
         }
     }
