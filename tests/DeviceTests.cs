@@ -45,6 +45,7 @@ public class DeviceTests
             case "modifiers": key.Combin = 3; key.Func_code = "Ctrl+Shift"; key.Key_code = "F5"; key.Key_byte = KeyCodeConvertUSBCode.GetSpecial("F5"); key.Keychangtext = "Ctrl+Shift+F5"; break;
             case "combination": key.Combin = 3; key.Iswuchong = true; key.Keychangtext = "Ctrl+a+b+c+d+e+PageUp"; break;
             case "lock": key.Combin = 3; key.IsSuoding = true; key.SuoDingTime = 300; key.Keychangtext = "Alt+x+Enter"; break;
+            case "lock4": key.Combin = 3; key.IsSuoding = true; key.SuoDingTime = 300; key.Keychangtext = "Alt+a+b+c+d"; break;
             case "mouse": key.Combin = 2; key.Mouse_key = 2; key.Keychangtext = KeyStringSetter.mouseRight; break;
             case "dpi": key.Combin = 2; key.Mouse_key = 7; key.Keychangtext = KeyStringSetter.DPISwitch; break;
             case "move": key.Combin = 5; key.Mouse_x = -20; key.Mouse_y = 300; key.Wheel = -1; key.Keychangtext = "X:-20 Y:300 W:-1"; break;
@@ -69,6 +70,7 @@ public class DeviceTests
     [InlineData("modifiers", "Ctrl+Shift+F5", 3)]
     [InlineData("combination", "Ctrl+a+b+c+d+e+PageUp", 3)]
     [InlineData("lock", "Alt+x+Enter", 3)]
+    [InlineData("lock4", "Alt+a+b+c", 3)]   // the lock report holds three keys
     [InlineData("mouse", "右键", 2)]
     [InlineData("dpi", "DPI 切换", 2)]
     [InlineData("move", "X:-20 Y:300 W:-1", 5)]

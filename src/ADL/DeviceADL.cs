@@ -120,7 +120,8 @@ namespace USBHandleKeyBoard_14.ADL
                             default:
                                 break;
                         }
-                        break;
+                        notSaveDic.Clear();
+                        return false;
                     }
                     try
                     {
@@ -145,6 +146,8 @@ namespace USBHandleKeyBoard_14.ADL
                     }
                     catch
                     {
+                        notSaveDic.Clear();
+                        return false;
                     }
                     System.Threading.Thread.Sleep(50);
                 }
@@ -478,7 +481,8 @@ namespace USBHandleKeyBoard_14.ADL
                         }
                         ReadCommand2[3] = Convert.ToByte(func.ToString());
                         int timesuoding = 0;
-                        while (timesuoding < (codeList.Count > 5 ? 5 : codeList.Count))
+                        //锁定的键码只有 [6..8] 三个位置
+                        while (timesuoding < (codeList.Count > 3 ? 3 : codeList.Count))
                         {
                             ReadCommand2[6 + timesuoding] = codeList[timesuoding];
                             timesuoding++;
@@ -1202,6 +1206,10 @@ namespace USBHandleKeyBoard_14.ADL
             {
                 ReadCommand1[3] = 0x03;
             }
+            else
+            {
+                ReadCommand1[3] = Convert.ToByte(key.KeyNumber);
+            }
 
             ReadCommand2[1] = Convert.ToByte(key.SensitivityValue);
 
@@ -1296,7 +1304,7 @@ namespace USBHandleKeyBoard_14.ADL
                         string s = Encoding.ASCII.GetString(readbyte10, 0, readbyte10.Length);
                         vs += s;
                         int index = s.IndexOf('F');
-                        if (index != -1)
+                        if (index != -1 && index + 3 < s.Length)
                         {
                             index++;
                             string str = s.Substring(index, 3);

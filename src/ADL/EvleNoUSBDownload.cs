@@ -24,10 +24,10 @@ namespace USBHandleKeyBoard_14.ADL
         /// the call returns.
         /// </summary>
         [DllImport("WCH55xISPDLL", CharSet = CharSet.Auto, SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "WCH55x_FlashProgram")] public static extern bool WCH55x_FlashProgram(uint iIndex, IntPtr DnFileName, IntPtr IapFileName);
-        [DllImport("WCH55xISPDLL", EntryPoint = "WCH55x_FlashVerify")] public static extern bool WCH55x_FlashVerify(uint iIndex, ref StringBuilder DnFileName, ref StringBuilder IapFileName);
+        [DllImport("WCH55xISPDLL", EntryPoint = "WCH55x_FlashVerify")] public static extern bool WCH55x_FlashVerify(uint iIndex, StringBuilder DnFileName, StringBuilder IapFileName);
         [DllImport("WCH55xISPDLL", EntryPoint = "WCH55x_WriteDataFlash")] public static extern bool WCH55x_WriteDataFlash(uint iIndex, uint StartAddr, uint oWriteLen, string DataBuf);
-        [DllImport("WCH55xISPDLL", EntryPoint = "WCH55x_ReadDataFlash")] public static extern bool WCH55x_ReadDataFlash(uint iIndex, uint StartAddr, uint oReadLen, string DataBuf);//oReadLen需要初始化为0x7F
-        [DllImport("WCH55xISPDLL", EntryPoint = "CH55xIsp_ReadConfig")] public static extern bool CH55xIsp_ReadConfig(uint DevI, string IapCfgVal, string IspCfgVal, string CFlashCfgVal, uint BootVer, string UUID);
+        [DllImport("WCH55xISPDLL", EntryPoint = "WCH55x_ReadDataFlash")] public static extern bool WCH55x_ReadDataFlash(uint iIndex, uint StartAddr, uint oReadLen, byte[] DataBuf);//oReadLen需要初始化为0x7F
+        [DllImport("WCH55xISPDLL", EntryPoint = "CH55xIsp_ReadConfig")] public static extern bool CH55xIsp_ReadConfig(uint DevI, byte[] IapCfgVal, byte[] IspCfgVal, byte[] CFlashCfgVal, ref uint BootVer, byte[] UUID);
         [DllImport("WCH55xISPDLL", EntryPoint = "WCH55x_StopOp")] public static extern IntPtr WCH55x_StopOp();
         [DllImport("WCH55xISPDLL", EntryPoint = "WCH55x_EnumDevicesEx")] public static extern uint WCH55x_EnumDevicesEx( ref _ISP55XDEVICEINFOR IspDevInfor, IntPtr MaxDevCnt,bool IsPreBTV230);
     }
