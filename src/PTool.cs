@@ -171,7 +171,9 @@ namespace USBHandleKeyBoard_14
 			bool show = this.isShow;
 			if (show)
 			{
-				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime(), consoleColor);
+				Console.ForegroundColor = consoleColor;
+				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime());
+				Console.ResetColor();
 			}
 		}
 
@@ -203,8 +205,10 @@ namespace USBHandleKeyBoard_14
 			bool show = this.isShow;
 			if (show)
 			{
-				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime(), consoleColor);
+				Console.ForegroundColor = consoleColor;
+				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime());
 				Console.WriteLine();
+				Console.ResetColor();
 			}
 		}
 

@@ -168,7 +168,7 @@ namespace USBHandleKeyBoard_14
 			}
 			else
 			{
-				object hashCode = Tool.control.GetType().GetProperty(Tool.property).GetHashCode();
+				object hashCode = Tool.control.GetType().GetProperty(Tool.property).GetValue(Tool.control, null).GetHashCode();
 				bool flag3 = !hashCode.Equals(Tool.lastObject);
 				if (flag3)
 				{
@@ -179,7 +179,7 @@ namespace USBHandleKeyBoard_14
 					{
 						Console.WriteLine(Tool.control.Name + "的" + Tool.property + "发生改变:");
 					}
-					Tool.lastObject = Tool.control.GetType().GetProperty(Tool.property).GetHashCode();
+					Tool.lastObject = hashCode;
 				}
 			}
 			bool flag5 = !Tool.isLoop;
@@ -204,7 +204,10 @@ namespace USBHandleKeyBoard_14
 				bool flag = control.Name.Trim() != "";
 				if (flag)
 				{
+					// Removed first, so the re-scan every 5000 ms leaves one of each handler.
+					control.KeyDown -= Tool.SignKeyDown;
 					control.KeyDown += Tool.SignKeyDown;
+					control.MouseDown -= Tool.MouseSign;
 					control.MouseDown += Tool.MouseSign;
 				}
 				bool flag2 = !(control is UserControl) && control.Controls.Count > 0;

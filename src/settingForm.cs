@@ -83,7 +83,7 @@ namespace USBHandleKeyBoard_14
 		public settingForm(ShowMessage _sm, int _value, int _sen2, int _sen3, int _type)
 		{
 			this.InitializeComponent();
-			this.panel1.Visible = false;
+			this.panel1.Visible = true;
 			this.sm = _sm;
 			this.value = _value;
 			this.sen2 = _sen2;

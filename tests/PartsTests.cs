@@ -187,3 +187,55 @@ public class PartsTests
         throw new TimeoutException("update server did not start");
     }
 }
+
+public class ConsoleToolTests
+{
+    static string Captured(Action action)
+    {
+        TextWriter old = Console.Out;
+        StringWriter text = new StringWriter();
+        Console.SetOut(text);
+        try { action(); } finally { Console.SetOut(old); }
+        return text.ToString();
+    }
+
+    // The coloured overloads print the text as it is, braces included.
+    [Fact]
+    public void ColouredTracePrintsTheTextAsGiven()
+    {
+        PTool tool = new PTool(true);
+        Assert.Equal("a {0} b", Captured(() => tool.Pri("a {0} b", ConsoleColor.Red)));
+        Assert.Equal("{x}" + Environment.NewLine, Captured(() => tool.PriL("{x}", ConsoleColor.Red)));
+    }
+
+    // Look with a property name reports a change of that property's value.
+    [Fact]
+    public void LookReportsAChangedProperty()
+    {
+        using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+        {
+            System.Windows.Forms.Label label = new System.Windows.Forms.Label { Name = "watched", Text = "one" };
+            form.Controls.Add(label);
+            string output = Captured(() =>
+            {
+                Tool.Look(label, 10, true, "Text");
+                Pump(200);
+                label.Text = "two";
+                Pump(200);
+                Tool.Look(label, 10, false, "Text");
+                Pump(100);
+            });
+            Assert.Contains("watched的Text发生改变", output);
+        }
+    }
+
+    static void Pump(int milliseconds)
+    {
+        Stopwatch sw = Stopwatch.StartNew();
+        while (sw.ElapsedMilliseconds < milliseconds)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+}
