@@ -102,7 +102,10 @@ namespace USBHandleKeyBoard_14
             Panel panel = ((Panel)sender);
             Graphics g = e.Graphics;
             // Draws a one-pixel line along the panel's bottom edge.
-            g.DrawLine(new Pen(Color.FromArgb(196, 197, 201)),panel.Width-1,panel.Height - 1, 0, panel.Height - 1);
+            using (Pen pen = new Pen(Color.FromArgb(196, 197, 201)))
+            {
+                g.DrawLine(pen, panel.Width - 1, panel.Height - 1, 0, panel.Height - 1);
+            }
         }
 
         private void pictureBox_MouseMove(object sender, MouseEventArgs e) {
@@ -159,12 +162,8 @@ namespace USBHandleKeyBoard_14
             int firstIndex = 0;
             ushort firPid = 0;
             ushort firVid = 0;
-            if (selectDeviceIndex == 0)
-            {
-                // The list is rebuilt from empty only when no device is selected. With a
-                // selection, new entries are added to the existing ones.
-                devices.Clear();
-            }
+            // The list is rebuilt from empty on each scan, with or without a selection.
+            devices.Clear();
             for (int i = 0; i < productIds.Length; i++)//这是产品ID  1
             {
                 for (int j = 0; j < versionIds.Length; j++)//这是厂商ID  2
@@ -182,6 +181,14 @@ namespace USBHandleKeyBoard_14
                         }
                         PublicValue.dwBytesToRead = EvleNoUSB.GetInputLength(PublicValue.p);//获取可从USB设备接收的数据字节数,  这是读取
                         PublicValue.dwBytesToWrite = EvleNoUSB.GetOutputLength(PublicValue.p);//获取可向USB设备发送的数据字节数  这是写
+                        try //探测用的句柄用完即关，句柄不随扫描累积；蓝牙设备关闭时会报错
+                        {
+                            EvleNoUSB.CloseUSBDevice(PublicValue.p);
+                        }
+                        catch
+                        {
+
+                        }
                         if (PublicValue.dwBytesToRead != 9 || PublicValue.dwBytesToWrite != 9)//不等于九 就跳出来
                         {
                             break;
@@ -230,10 +237,22 @@ namespace USBHandleKeyBoard_14
                     selectPid = firPid;
                     selectVid = firVid;
                 }
-                // The scan leaves PublicValue.p holding the last probed handle, which may be -1 or
-                // belong to another device. That is why the selected device is opened again here
-                // and its lengths are read again.
-                PublicValue.p = EvleNoUSB.OpenUSBDeviceEx(selectVid, selectPid, (ushort)selectDeviceIndex);//打开USB设??POINTAPI
+                // The scan closes each probed handle and leaves PublicValue.p holding the last one,
+                // which may be -1 or belong to another device. That is why the selected device is
+                // opened again here, after the handle opened by the previous scan is closed, and
+                // its lengths are read again.
+                try
+                {
+                    if (selectHandle.ToInt32() != -1)
+                    {
+                        EvleNoUSB.CloseUSBDevice(selectHandle);
+                    }
+                }
+                catch
+                {
+
+                }
+                PublicValue.p = selectHandle = EvleNoUSB.OpenUSBDeviceEx(selectVid, selectPid, (ushort)selectDeviceIndex);//打开USB设??POINTAPI
                 PublicValue.dwBytesToRead = EvleNoUSB.GetInputLength(PublicValue.p);//获取可从USB设备接收的数据字节数
                 PublicValue.dwBytesToWrite = EvleNoUSB.GetOutputLength(PublicValue.p);//获取可向USB设备发送的数据字节数
                 return true;

@@ -179,6 +179,7 @@ namespace USBHandleKeyBoard_14
                             if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
                             {
                                 button18.Visible = true;
+                                button18.Tag = key15;
                             }
                             fillUSBSwitch1();
                             break; //USBS1
@@ -360,7 +361,7 @@ namespace USBHandleKeyBoard_14
                 // This tooltip is a single line with no trailing line break.
                 notifyStr = "Key1: " + getKey(ArryKeyModel.keylist[1].Keyvalue) + ArryKeyModel.keylist[1].Keyvalue;
                 //增加录制宏
-                if (ADL.DeviceADL.keyPressModels.Count >= 1)
+                if (ADL.DeviceADL.keyPressModels.Count >= 2)
                 {
                     ArryKeyModel.keylist[1].PressModel = ADL.DeviceADL.keyPressModels[1];
                 }
@@ -375,7 +376,7 @@ namespace USBHandleKeyBoard_14
             key15.Tag = ArryKeyModel.keylist[1];
             tb = key15;
             changeColor(ArryKeyModel.keylist[1], key15);
-            if (ADL.DeviceADL.keyPressModels.Count >= 1)
+            if (ADL.DeviceADL.keyPressModels.Count >= 2)
             {
                 ArryKeyModel.keylist[1].PressModel = ADL.DeviceADL.keyPressModels[1];
             }
@@ -484,7 +485,7 @@ namespace USBHandleKeyBoard_14
             oldBtnTboxPic = skinButton4;
 
             //增加录制宏
-            if (ADL.DeviceADL.keyPressModels.Count >= 3)
+            if (ADL.DeviceADL.keyPressModels.Count >= 5)
             {
                 ArryKeyModel.keylist[0].PressModel = ADL.DeviceADL.keyPressModels[0];
                 ArryKeyModel.keylist[1].PressModel = ADL.DeviceADL.keyPressModels[1];

@@ -32,6 +32,7 @@ namespace USBHandleKeyBoard_14
                 }
                 this.button4.Image = Image.FromFile("Images/1-01-01.png");
                 this.oldBtnPic = this.button4;
+                this.oldBtnTboxPic = this.skinButton1;
                 // Press modes are copied only when the device reported at least six. Otherwise
                 // each model keeps its own.
                 if (DeviceADL.keyPressModels.Count >= 6)
@@ -71,6 +72,7 @@ namespace USBHandleKeyBoard_14
                 }
                 this.button4.Image = Image.FromFile("Images/1-01-01.png");
                 this.oldBtnPic = this.button4;
+                this.oldBtnTboxPic = this.skinButton1;
                 if (DeviceADL.keyPressModels.Count >= 4)
                 {
                     ArryKeyModel.keylist[0].PressModel = DeviceADL.keyPressModels[0];
@@ -110,13 +112,16 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         private void changeColor(KeyModel model, System.Windows.Forms.TextBox box)
         {
+            // Set before the section clicks below, as in key_MouseClick, so that label_Click only
+            // opens the section and leaves the key and the inputs just shown as they are.
+            this.showFlag = true;
             if (this.oldBox != null)
             {
                 this.oldBox.BackColor = Color.White;
             }
             // Combin codes: 1 and 3 keyboard (tab 0, green), 2 and 5 mouse (tab 1, silver), 4 text
             // (tab 2, sky blue), 7 media (tab 3, orange), 8 game (tab 4, olive). Any other value
-            // changes nothing beyond resetting oldBox.
+            // changes nothing beyond resetting oldBox and clearing showFlag.
             switch (model.Combin)
             {
                 case 1:
@@ -173,8 +178,7 @@ namespace USBHandleKeyBoard_14
                         }
                         box.BackColor = Color.LightGreen;
                         this.button5.PerformClick();
-                        // Cleared after the programmatic click; this method never sets showFlag to
-                        // true itself.
+                        // Cleared after the programmatic click.
                         this.showFlag = false;
                         this.tabControl1.SelectedTab = this.tabControl1.TabPages[0];
                         break;
@@ -251,6 +255,7 @@ namespace USBHandleKeyBoard_14
                         break;
                     }
                 default:
+                    this.showFlag = false;
                     break;
             }
         }
@@ -412,7 +417,10 @@ namespace USBHandleKeyBoard_14
                         this.label12.ForeColor = Color.Red;
                         this.oldItem = this.label12;
                         this.oldPanel = this.keyboardPanel;
-                        this.tb.BackColor = Color.LightGreen;
+                        if (this.tb != null)
+                        {
+                            this.tb.BackColor = Color.LightGreen;
+                        }
                         this.panel16.Visible = false;
                         this.panel17.Visible = false;
                         this.panel18.Visible = false;
@@ -427,7 +435,10 @@ namespace USBHandleKeyBoard_14
                         this.label13.ForeColor = Color.Red;
                         this.oldItem = this.label13;
                         this.oldPanel = this.mousePanel;
-                        this.tb.BackColor = Color.Silver;
+                        if (this.tb != null)
+                        {
+                            this.tb.BackColor = Color.Silver;
+                        }
                         this.panel16.Location = new Point(0, 60);
                         this.panel15.Visible = false;
                         this.panel17.Visible = false;
@@ -443,7 +454,10 @@ namespace USBHandleKeyBoard_14
                         this.label14.ForeColor = Color.Red;
                         this.oldItem = this.label14;
                         this.oldPanel = this.stringPanel;
-                        this.tb.BackColor = Color.SkyBlue;
+                        if (this.tb != null)
+                        {
+                            this.tb.BackColor = Color.SkyBlue;
+                        }
                         this.panel17.Location = new Point(0, 60);
                         this.panel15.Visible = false;
                         this.panel16.Visible = false;
@@ -463,7 +477,10 @@ namespace USBHandleKeyBoard_14
                         this.label15.ForeColor = Color.Red;
                         this.oldItem = this.label15;
                         this.oldPanel = this.videoPanel;
-                        this.tb.BackColor = Color.Orange;
+                        if (this.tb != null)
+                        {
+                            this.tb.BackColor = Color.Orange;
+                        }
                         this.panel18.Location = new Point(0, 60);
                         this.panel15.Visible = false;
                         this.panel16.Visible = false;
@@ -479,7 +496,10 @@ namespace USBHandleKeyBoard_14
                         this.label16.ForeColor = Color.Red;
                         this.oldItem = this.label16;
                         this.oldPanel = this.gamePanel;
-                        this.tb.BackColor = Color.OliveDrab;
+                        if (this.tb != null)
+                        {
+                            this.tb.BackColor = Color.OliveDrab;
+                        }
                         this.panel19.Location = new Point(0, 60);
                         this.panel15.Visible = false;
                         this.panel16.Visible = false;

@@ -597,9 +597,9 @@ namespace USBHandleKeyBoard_14
                                             else
                                             {
                                                 // If the old key is the first part and more parts
-                                                // follow, del_string stays empty and the whole entry
-                                                // becomes the new key. If it is the only part, it is
-                                                // swapped directly, "a" to "b".
+                                                // follow, they are kept before the new key: "a+ctrl"
+                                                // with b gives "ctrl+b". If it is the only part, it
+                                                // is swapped directly, "a" to "b".
                                                 if (model.Key_code.ToLower() == sss[0].ToLower())
                                                 {
 
@@ -607,6 +607,7 @@ namespace USBHandleKeyBoard_14
                                                     {
                                                         if (sss[1] != "")
                                                         {
+                                                            del_string = model.Keychangtext.Substring(sss[0].Length + 1);
                                                         }
                                                     }
                                                     else

@@ -73,7 +73,8 @@ namespace USBHandleKeyBoard_14
                     (i < 7 ? array2 : array3)[i < 7 ? i + 2 : i - 6] = (byte)Model.ArryKeyModel.keylist[i].PressModel;
                 }
                 // Each key is first normalised by checkText, whose return value is not used, and
-                // then written. The first failed write stops the loop, so later keys are not sent.
+                // then written. The first failed write stops the loop, so later keys are not sent,
+                // and flag2 tells whether every key was written.
                 foreach (Model.KeyModel key in Model.ArryKeyModel.keylist)
                 {
                     checkText(key);
@@ -91,6 +92,7 @@ namespace USBHandleKeyBoard_14
 
                     num++;
                 }
+                flag2 = num == Model.ArryKeyModel.keylist.Count;
 
                 backgroundWorker2.ReportProgress(70);
                 // NUL characters are stripped before parsing, because DeviceVs can hold padding
@@ -113,7 +115,7 @@ namespace USBHandleKeyBoard_14
                 // its result here, and on success reads the mapping back.
                 if (!ADL.DeviceADL.DeviceVs.Contains("FS2016BT1") && !ADL.DeviceADL.DeviceVs.Contains("FS2016BT2"))
                 {
-                    if (flag)
+                    if (flag & flag2)
                     {
                         showFlag = true;
                         backgroundWorker2.ReportProgress(100);
@@ -230,107 +232,112 @@ namespace USBHandleKeyBoard_14
                     {
                         // The pedal count read from the device selects the layout. For three
                         // pedals, FStype then tells the variants apart.
-                        switch (ADL.DeviceADL.count)
+                        // The layout is filled on the UI thread, as saveSetting runs on a background
+                        // worker.
+                        Invoke(new EventHandler(delegate (object sender, EventArgs e)
                         {
-                            case 2:
-                                key6.Visible = true;
-                                key13.Visible = true;
-                                if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
-                                {
-                                    button24.Visible = true;
-                                    button31.Visible = true;
-                                    button24.Tag = key6;
-                                    button31.Tag = key13;
-                                }
-
-                                fillFootSwitch2();
-                                break;
-                            case 3:
-                                if (Model.PublicValue.FStype == 1)
-                                {
-                                    Invoke(new EventHandler(delegate (object a, EventArgs d)
+                            switch (ADL.DeviceADL.count)
+                            {
+                                case 2:
+                                    key6.Visible = true;
+                                    key13.Visible = true;
+                                    if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
                                     {
+                                        button24.Visible = true;
+                                        button31.Visible = true;
+                                        button24.Tag = key6;
+                                        button31.Tag = key13;
+                                    }
+
+                                    fillFootSwitch2();
+                                    break;
+                                case 3:
+                                    if (Model.PublicValue.FStype == 1)
+                                    {
+                                        Invoke(new EventHandler(delegate (object a, EventArgs d)
+                                        {
+                                            key15.Visible = true;
+                                            if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
+                                            {
+                                                button18.Visible = true;
+                                                button18.Tag = key15;
+                                            }
+
+                                            bool flag4 = ADL.DeviceADL.DeviceVs.Contains("FS2016BT1");
+                                            // The single-key view only applies when the list holds
+                                            // exactly three entries; entry 1 is the one shown in
+                                            // key15.
+                                            if (Model.ArryKeyModel.keylist.Count == 3)
+                                            {
+                                                key15.Text = Model.ArryKeyModel.keylist[1].Keyvalue;
+                                                key15.Tag = Model.ArryKeyModel.keylist[1];
+                                                tb = key15;
+                                                changeColor(Model.ArryKeyModel.keylist[1], key15);
+                                                oldBox = key15;
+                                                notifyStr = "Key1: " + getKey(Model.ArryKeyModel.keylist[1].Keyvalue) + Model.ArryKeyModel.keylist[1].Keyvalue;
+                                                if (ADL.DeviceADL.keyPressModels.Count >= 2)
+                                                {
+                                                    Model.ArryKeyModel.keylist[1].PressModel = ADL.DeviceADL.keyPressModels[1];
+                                                }
+                                            }
+                                        }));
+                                    }
+
+                                    if (Model.PublicValue.FStype == 2)
+                                    {
+                                        key6.Visible = true;
+                                        key13.Visible = true;
+                                        // Moves the two pedal boxes apart for this two-pedal layout of
+                                        // a three-slot device.
+                                        key6.Location = new Point(88, 420);
+                                        key13.Location = new Point(525, 420);
+                                        if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
+                                        {
+                                            button24.Visible = true;
+                                            button31.Visible = true;
+                                            button24.Tag = key6;
+                                            button31.Tag = key13;
+                                        }
+
+                                        fillFS2016BT2();
+                                    }
+
+                                    if (Model.PublicValue.FStype == 3)
+                                    {
+                                        key6.Visible = true;
                                         key15.Visible = true;
+                                        key13.Visible = true;
                                         if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
                                         {
                                             button18.Visible = true;
+                                            button24.Visible = true;
+                                            button31.Visible = true;
                                             button18.Tag = key15;
+                                            button24.Tag = key6;
+                                            button31.Tag = key13;
                                         }
 
-                                        bool flag4 = ADL.DeviceADL.DeviceVs.Contains("FS2016BT1");
-                                        // The single-key view only applies when the list holds
-                                        // exactly three entries; entry 1 is the one shown in
-                                        // key15.
-                                        if (Model.ArryKeyModel.keylist.Count == 3)
-                                        {
-                                            key15.Text = Model.ArryKeyModel.keylist[1].Keyvalue;
-                                            key15.Tag = Model.ArryKeyModel.keylist[1];
-                                            tb = key15;
-                                            changeColor(Model.ArryKeyModel.keylist[1], key15);
-                                            oldBox = key15;
-                                            notifyStr = "Key1: " + getKey(Model.ArryKeyModel.keylist[1].Keyvalue) + Model.ArryKeyModel.keylist[1].Keyvalue;
-                                            if (ADL.DeviceADL.keyPressModels.Count >= 1)
-                                            {
-                                                Model.ArryKeyModel.keylist[1].PressModel = ADL.DeviceADL.keyPressModels[1];
-                                            }
-                                        }
-                                    }));
-                                }
-
-                                if (Model.PublicValue.FStype == 2)
-                                {
-                                    key6.Visible = true;
-                                    key13.Visible = true;
-                                    // Moves the two pedal boxes apart for this two-pedal layout of
-                                    // a three-slot device.
-                                    key6.Location = new Point(88, 420);
-                                    key13.Location = new Point(525, 420);
-                                    if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
-                                    {
-                                        button24.Visible = true;
-                                        button31.Visible = true;
-                                        button24.Tag = key6;
-                                        button31.Tag = key13;
+                                        fillFootSwitch3();
                                     }
-
-                                    fillFS2016BT2();
-                                }
-
-                                if (Model.PublicValue.FStype == 3)
-                                {
-                                    key6.Visible = true;
-                                    key15.Visible = true;
-                                    key13.Visible = true;
-                                    if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
+                                    break;
+                                case 5:
+                                    if (Model.PublicValue.FStype == 1001)
                                     {
-                                        button18.Visible = true;
-                                        button24.Visible = true;
-                                        button31.Visible = true;
+                                        key6.Visible = true;
+                                        key15.Visible = true;
+                                        key13.Visible = true;
+                                        mouseTxt4.Visible = true;
+                                        mouseTxt5.Visible = true;
                                         button18.Tag = key15;
                                         button24.Tag = key6;
                                         button31.Tag = key13;
+                                        mouseBtn4.Tag = mouseTxt4;
+                                        mouseBtn5.Tag = mouseTxt5;
+                                        fillHandle5();
                                     }
-
-                                    fillFootSwitch3();
-                                }
-                                break;
-                            case 5:
-                                if (Model.PublicValue.FStype == 1001)
-                                {
-                                    key6.Visible = true;
-                                    key15.Visible = true;
-                                    key13.Visible = true;
-                                    mouseTxt4.Visible = true;
-                                    mouseTxt5.Visible = true;
-                                    button18.Tag = key15;
-                                    button24.Tag = key6;
-                                    button31.Tag = key13;
-                                    mouseBtn4.Tag = mouseTxt4;
-                                    mouseBtn5.Tag = mouseTxt5;
-                                    fillHandle5();
-                                }
-                                break;
-                        }
+                                    break;
+                            }
+                        }));
                     }
                 }
                 else
@@ -519,7 +526,7 @@ namespace USBHandleKeyBoard_14
                 {
                     if (text2.Contains("+"))
                     {
-                        string[] array = text2.Split('+');
+                        string[] array = text2.Split(new char[] { '+' }, StringSplitOptions.RemoveEmptyEntries);
                         for (int i = 0; i < array.Length; i++)
                         {
                             if (!array[i].Contains("Ctrl") && !array[i].Contains("Alt") && !array[i].Contains("Windows") && !array[i].Contains("Shift"))

@@ -142,8 +142,8 @@ namespace USBHandleKeyBoard_14
                     Rectangle r = Screen.PrimaryScreen.Bounds;
                     if (formWidth > r.Width || formHeight > r.Height)//设置的窗口大小>屏幕分辨率则按屏幕窗口大小设置
                     {
-                        int w = this.Width;
-                        int h = this.Height;
+                        int w = r.Width;
+                        int h = r.Height;
                         Console.WriteLine(w + "  " + this.Width);
                         this.Size = new Size(w, h);
                         Console.WriteLine(this.Size);
@@ -217,19 +217,19 @@ namespace USBHandleKeyBoard_14
             {
                 case 1:
                     {
-                        this.exitToolStripMenuItem.Text = "退出";
+                        this.BeginInvoke(new Action(() => this.exitToolStripMenuItem.Text = "退出"));
                         str = "程序检测到新版本，是否立即更新？";
                          break;
                     }
                     
                 case 2:
                     {
-                        this.exitToolStripMenuItem.Text = "Exit";
+                        this.BeginInvoke(new Action(() => this.exitToolStripMenuItem.Text = "Exit"));
                         str = "Program detects a new version, whether the update immediately?";
                         break;
                     } 
                 case 3:
-                   { this.exitToolStripMenuItem.Text = "脱退";
+                   { this.BeginInvoke(new Action(() => this.exitToolStripMenuItem.Text = "脱退"));
                     str = "更新が見つかりました。更新しますか?";
                     break; } 
             }
@@ -935,10 +935,11 @@ namespace USBHandleKeyBoard_14
 
         private void readShortcurt(string path)
         {
+            StreamReader sr = null;
             try
             {
                 // The CSV is read as UTF-8.
-                StreamReader sr = new StreamReader(path, System.Text.Encoding.UTF8);
+                sr = new StreamReader(path, System.Text.Encoding.UTF8);
 
                 String line = "";
                 string value = "";
@@ -963,8 +964,8 @@ namespace USBHandleKeyBoard_14
                         al.Add(new ComboBoxData(key, key));
                         // Dictionary.Add throws on a key already present. A CSV with a repeated
                         // first column, or a reload without emptying shortDic first, therefore
-                        // falls into the catch below. Rows read before the repeat stay in al, but
-                        // DataSource is never set.
+                        // falls into the catch below, which closes the file. Rows read before the
+                        // repeat stay in al, but DataSource is never set.
                         shortDic.Add(key, val);
                     }
                 }
@@ -974,6 +975,10 @@ namespace USBHandleKeyBoard_14
             }
             catch (System.Exception)
             {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
                 switch (Properties.Settings.Default.Language)
                 {
                     case 1: MessageBox.Show("文件读取错误，请检查文件格式"); break;

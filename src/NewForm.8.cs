@@ -508,7 +508,7 @@ namespace USBHandleKeyBoard_14
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            KeyModel keymodel = (KeyModel)tb.Tag;
+            KeyModel keymodel = tb == null ? null : (KeyModel)tb.Tag;
 
             TabControl tc = (TabControl)sender;
 
@@ -522,7 +522,10 @@ namespace USBHandleKeyBoard_14
                     label12.ForeColor = Color.Red;
                     oldItem = label12;
                     oldPanel = keyboardPanel;
-                    tb.BackColor = Color.LightGreen;
+                    if (tb != null)
+                    {
+                        tb.BackColor = Color.LightGreen;
+                    }
                     switch (Settings.Default.Language)
                     {
                         case 1:
@@ -541,28 +544,40 @@ namespace USBHandleKeyBoard_14
                     label13.ForeColor = Color.Red;
                     oldItem = label13;
                     oldPanel = mousePanel;
-                    tb.BackColor = Color.Silver;
+                    if (tb != null)
+                    {
+                        tb.BackColor = Color.Silver;
+                    }
                     break;
                 case 2:
                     pictureBox18.Image = Image.FromFile("Images/string_1.png");
                     label14.ForeColor = Color.Red;
                     oldItem = label14;
                     oldPanel = stringPanel;
-                    tb.BackColor = Color.SkyBlue;
+                    if (tb != null)
+                    {
+                        tb.BackColor = Color.SkyBlue;
+                    }
                     break;
                 case 3:
                     pictureBox17.Image = Image.FromFile("Images/media_1.png");
                     label15.ForeColor = Color.Red;
                     oldItem = label15;
                     oldPanel = videoPanel;
-                    tb.BackColor = Color.Orange;
+                    if (tb != null)
+                    {
+                        tb.BackColor = Color.Orange;
+                    }
                     break;
                 case 4:
                     pictureBox21.Image = Image.FromFile("Images/game_1.png");
                     label16.ForeColor = Color.Red;
                     oldItem = label16;
                     oldPanel = gamePanel;
-                    tb.BackColor = Color.CornflowerBlue;
+                    if (tb != null)
+                    {
+                        tb.BackColor = Color.CornflowerBlue;
+                    }
                     gamePanel.Enabled = true;
 
                     break;
@@ -878,7 +893,7 @@ namespace USBHandleKeyBoard_14
         }
         private void checkBox25_Click(object sender, EventArgs e)
         {
-            KeyModel keymodel = (KeyModel)tb.Tag;
+            KeyModel keymodel = tb == null ? null : (KeyModel)tb.Tag;
             CheckBox cb = (CheckBox)sender;
             bool flag = false;
             if (tb != null && keymodel != null)
@@ -932,7 +947,7 @@ namespace USBHandleKeyBoard_14
                         {
                             if (oldValue.Contains("+"))
                             {
-                                string[] s_list = oldValue.Split('+');
+                                string[] s_list = oldValue.Split(new char[] { '+' }, StringSplitOptions.RemoveEmptyEntries);
 
 
                                 for (int i = 0; i < s_list.Length; i++)

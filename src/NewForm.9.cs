@@ -187,6 +187,7 @@ namespace USBHandleKeyBoard_14
             int set2 = Settings.Default.IsClose;
             settingForm settingfrm = new settingForm(changeSetting,set1,set2);
             settingfrm.ShowDialog();
+            settingfrm.Dispose();
         }
         private void sheshiduredio_Click(object sender, EventArgs e)
         {

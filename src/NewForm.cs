@@ -88,6 +88,8 @@ namespace USBHandleKeyBoard_14
 
         List<int> indexs = new List<int>();
         List<List<ushort>> devices = new List<List<ushort>>();
+        // The handle OpenDevice opened for the selected device, closed before the next scan reopens it.
+        IntPtr selectHandle = new IntPtr(-1);
         bool isEmpty = false;
         string textLengthStr = "38";
 
@@ -683,7 +685,7 @@ namespace USBHandleKeyBoard_14
                 if (item.Name.Trim() != "")
                 {
                     //add control inital info to controlInfo
-                    controlInfo.Add(item.Name, item.Left + "," + item.Top + "," + item.Width + "," + item.Height + "," + item.Font.Size);
+                    controlInfo.Add(item.Name, item.Left + "," + item.Top + "," + item.Width + "," + item.Height + "," + item.Font.Size.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 if (!(item is UserControl) && item.Controls.Count > 0)
@@ -707,12 +709,12 @@ namespace USBHandleKeyBoard_14
                     if (!controlInfo.ContainsKey(item.Name))
                     {
                         //add control inital info to controlInfo
-                        controlInfo.Add(item.Name, item.Left + "," + item.Top + "," + item.Width + "," + item.Height + "," + item.Font.Size);
+                        controlInfo.Add(item.Name, item.Left + "," + item.Top + "," + item.Width + "," + item.Height + "," + item.Font.Size.ToString(System.Globalization.CultureInfo.InvariantCulture));
                     }
                     string[] controlInfoArr = controlInfo[item.Name].Split(',');  //获取原始控件的大小，位置和字体等信息
                     for (int i = 0; i < 5; i++)
                     {
-                        initInfoArr[i] = Convert.ToDouble(controlInfoArr[i]);
+                        initInfoArr[i] = Convert.ToDouble(controlInfoArr[i], System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     // Despite the local names, slot 0 holds Left, slot 1 Top, slot 2 Width and
@@ -755,7 +757,7 @@ namespace USBHandleKeyBoard_14
                     {
                         // The write keeps the Left,Top,Width,Height,FontSize order that
                         // ControlsChange reads.
-                        controlInfo[item.Name] = width + "," + height + "," + left + "," + top + "," + oldFont.Size;  //修改已初始化控件信息
+                        controlInfo[item.Name] = width + "," + height + "," + left + "," + top + "," + oldFont.Size.ToString(System.Globalization.CultureInfo.InvariantCulture);  //修改已初始化控件信息
                     }
                 }
 
@@ -805,7 +807,7 @@ namespace USBHandleKeyBoard_14
                         //get old inital inform
                         for (int i = 0; i < 5; i++)
                         {
-                            initInfoArr[i] = Convert.ToDouble(controlInfoArr[i]);
+                            initInfoArr[i] = Convert.ToDouble(controlInfoArr[i], System.Globalization.CultureInfo.InvariantCulture);
                         }
                         double newWidth = (initInfoArr[2]) * scaleX;
                         double newHeight = (initInfoArr[3]) * scaleY;

@@ -34,6 +34,7 @@ public class FormTests
         {
             TextBox key = h.Field<TextBox>("MOS8K_T4");
             Assert.True(h.Until(() => key.Text != ""));
+            Point special = h.Field<ComboBox>("comboBox2").Location;   // beside its label, scaled to the screen
             h.Call("key_Enter", key, EventArgs.Empty);
             foreach (int language in new[] { 1, 2, 0 })
             {
@@ -43,7 +44,7 @@ public class FormTests
                 Assert.True(h.Field<Panel>("keyboardPanel").Visible, "language " + language);
             }
             Assert.False(h.Field<CheckBox>("checkBox24").Visible);
-            Assert.Equal(new Point(80, 110), h.Field<ComboBox>("comboBox2").Location);
+            Assert.Equal(special, h.Field<ComboBox>("comboBox2").Location);
             Assert.Equal("", h.Dialogs);
         }
     }

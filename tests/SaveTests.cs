@@ -114,4 +114,26 @@ public class SaveTests
             Assert.Equal("", h.Dialogs);
         }
     }
+
+    // The Bluetooth pedal reports a save that wrote every key as saved and shows the keys read back.
+    [Fact]
+    public void BluetoothPedalSaveReportsSuccess()
+    {
+        using (FormHarness h = new FormHarness("FS2016BT2-2MOS2_V3.6"))
+        {
+            string shown = null;
+            h.Answer = f =>
+            {
+                System.Reflection.FieldInfo text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                shown = text == null ? shown : (string)text.GetValue(f);
+                return false;
+            };
+            TextBox key6 = h.Field<TextBox>("key6");
+            Assert.True(h.Until(() => key6.Text == "左键"));
+            h.Field<Button>("button10").PerformClick();
+            Assert.True(h.Until(() => shown != null && h.Field<Timer>("timer2").Enabled));
+            Assert.Equal("保存成功!", shown);
+            Assert.Equal("左键", key6.Text);
+        }
+    }
 }
