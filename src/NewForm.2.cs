@@ -181,14 +181,7 @@ namespace USBHandleKeyBoard_14
                         }
                         PublicValue.dwBytesToRead = EvleNoUSB.GetInputLength(PublicValue.p);//获取可从USB设备接收的数据字节数,  这是读取
                         PublicValue.dwBytesToWrite = EvleNoUSB.GetOutputLength(PublicValue.p);//获取可向USB设备发送的数据字节数  这是写
-                        try //探测用的句柄用完即关，句柄不随扫描累积；蓝牙设备关闭时会报错
-                        {
-                            EvleNoUSB.CloseUSBDevice(PublicValue.p);
-                        }
-                        catch
-                        {
-
-                        }
+                        closeDevice(PublicValue.p);//探测用的句柄用完即关，句柄不随扫描累积
                         if (PublicValue.dwBytesToRead != 9 || PublicValue.dwBytesToWrite != 9)//不等于九 就跳出来
                         {
                             break;
@@ -241,17 +234,7 @@ namespace USBHandleKeyBoard_14
                 // which may be -1 or belong to another device. That is why the selected device is
                 // opened again here, after the handle opened by the previous scan is closed, and
                 // its lengths are read again.
-                try
-                {
-                    if (selectHandle.ToInt32() != -1)
-                    {
-                        EvleNoUSB.CloseUSBDevice(selectHandle);
-                    }
-                }
-                catch
-                {
-
-                }
+                closeDevice(selectHandle);
                 PublicValue.p = selectHandle = EvleNoUSB.OpenUSBDeviceEx(selectVid, selectPid, (ushort)selectDeviceIndex);//打开USB设??POINTAPI
                 PublicValue.dwBytesToRead = EvleNoUSB.GetInputLength(PublicValue.p);//获取可从USB设备接收的数据字节数
                 PublicValue.dwBytesToWrite = EvleNoUSB.GetOutputLength(PublicValue.p);//获取可向USB设备发送的数据字节数
@@ -270,6 +253,22 @@ namespace USBHandleKeyBoard_14
                 deviceCount = curDeviceCount;
             }
             return false;
+        }
+
+        //关闭设备 当是蓝牙的时候会报错 所以容错
+        private void closeDevice(IntPtr handle)
+        {
+            try
+            {
+                if (handle.ToInt32() != -1)
+                {
+                    EvleNoUSB.CloseUSBDevice(handle);
+                }
+            }
+            catch
+            {
+
+            }
         }
 
         //打开设备联???
@@ -609,17 +608,9 @@ namespace USBHandleKeyBoard_14
                     label30.Visible = false;
                     label31.Visible = false;
                     pictureBox23.Visible = false;
-                    try //关闭之前打开的设备 当是蓝牙的时候会报错 所以容错
-                    {
-                        if (PublicValue.p.ToInt32() != -1)
-                        {
-                            EvleNoUSB.CloseUSBDevice(PublicValue.p);
-                        }
-                    }
-                    catch
-                    {
-
-                    }
+                    //关闭之前打开的设备；扫描时探测的句柄已经关闭
+                    closeDevice(selectHandle);
+                    selectHandle = new IntPtr(-1);
 
                     stateLabel.Text = "";
                     panel1.Enabled = false;
