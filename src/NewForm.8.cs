@@ -288,9 +288,6 @@ namespace USBHandleKeyBoard_14
                     // Reads the device again after the second write so that showDeviceData shows
                     // the values now stored, not the test values.
                     DeviceADL.ReadKey();
-                    // As after a save: without showFlag, changeColor's section click would clear
-                    // the first key just shown.
-                    showFlag = true;
                     showDeviceData(DeviceADL.count);
                 }
                 else
