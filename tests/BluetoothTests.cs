@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,7 +7,7 @@ public class BluetoothTests
 {
     // Clicking the connection picture starts backgroundWorker1, whose DoWork sends the pairing
     // command and shows the answer in a message box from the worker thread. The box has no title,
-    // so its text is read from Mono's message box form (msgbox_text) before the harness closes it.
+    // so its text is read (FormHarness.MessageText) before the harness closes it.
     // The options button shows only for the Bluetooth pedal.
     [Theory]
     [InlineData("FS2016BT2-2MOS2_V3.6", true, "现已进入配对模式！")]
@@ -20,8 +19,7 @@ public class BluetoothTests
             string shown = null;
             h.Answer = f =>
             {
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                shown = text == null ? null : (string)text.GetValue(f);
+                shown = FormHarness.MessageText(f);
                 return false;
             };
             Assert.True(h.Until(() => h.Field<TextBox>("key6").Text != ""));

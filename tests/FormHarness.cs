@@ -61,6 +61,13 @@ public sealed class FormHarness : IDisposable
         return typeof(NewForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args);
     }
 
+    /// <summary>The text of a message box (Mono's message box form keeps it in msgbox_text); null for another window.</summary>
+    public static string MessageText(Form f)
+    {
+        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+        return text == null ? null : (string)text.GetValue(f);
+    }
+
     /// <summary>Pumps the message loop until the condition holds or the time is up.</summary>
     public bool Until(Func<bool> condition, int milliseconds = 20000)
     {

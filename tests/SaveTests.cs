@@ -124,8 +124,7 @@ public class SaveTests
             string shown = null;
             h.Answer = f =>
             {
-                System.Reflection.FieldInfo text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                shown = text == null ? shown : (string)text.GetValue(f);
+                shown = FormHarness.MessageText(f) ?? shown;
                 return false;
             };
             TextBox key6 = h.Field<TextBox>("key6");
