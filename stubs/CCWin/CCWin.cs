@@ -15,7 +15,7 @@ namespace CCWin.SkinControl
     /// <summary>带皮肤的选项卡</summary>
     public class SkinTabControl : TabControl
     {
-        /// <summary>第 index 个选项卡页（NewForm.4.cs 把面板放进去）</summary>
+        /// <summary>第 index 个选项卡页（NewForm.KeySelection.cs 把面板放进去）</summary>
         public Control GetControl(int index)
         {
             return TabPages[index];
