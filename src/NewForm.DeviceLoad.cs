@@ -74,8 +74,7 @@ namespace USBHandleKeyBoard_14
             // the result is "CtrlComboBox3".
             rank = 0;
             GetControlTotal(this.Controls[0], control);
-            string s = control.GetType().Name + (rank + 1);
-            return s;
+            return control.GetType().Name + (rank + 1);
         }
 
         //遍历窗体中的所有控件
@@ -166,7 +165,7 @@ namespace USBHandleKeyBoard_14
             devices.Clear();
             for (int i = 0; i < productIds.Length; i++)//这是产品ID  1
             {
-                for (int j = 0; j < versionIds.Length; j++)//这是厂商ID  2
+                for (int j = 0; j < vendorIds.Length; j++)//这是厂商ID  2
                 {
                     int curPidCount = 0;
                     // Device indices for each product/vendor pair are probed from 1 to 7. The scan
@@ -174,14 +173,14 @@ namespace USBHandleKeyBoard_14
                     // and output lengths, so a device past such a gap is never counted.
                     for (int k = 1; k < 8; k++)
                     {
-                        PublicValue.p = EvleNoUSB.OpenUSBDeviceEx(versionIds[j], productIds[i], (ushort)k);//打开USB设备，POINTAPI
+                        PublicValue.p = EvleNoUSB.OpenUSBDeviceEx(vendorIds[j], productIds[i], (ushort)k);//打开USB设备，POINTAPI
                         if (PublicValue.p.ToInt32() == -1)
                         {
                             break;
                         }
                         PublicValue.dwBytesToRead = EvleNoUSB.GetInputLength(PublicValue.p);//获取可从USB设备接收的数据字节数,  这是读取
                         PublicValue.dwBytesToWrite = EvleNoUSB.GetOutputLength(PublicValue.p);//获取可向USB设备发送的数据字节数  这是写
-                        closeDevice(PublicValue.p);//探测用的句柄用完即关，句柄不随扫描累积
+                        closeDevice(PublicValue.p);//探测用的句柄用完即关
                         if (PublicValue.dwBytesToRead != 9 || PublicValue.dwBytesToWrite != 9)//不等于九 就跳出来
                         {
                             break;
@@ -190,7 +189,7 @@ namespace USBHandleKeyBoard_14
                         curDeviceCount++;
                         List<ushort> device = new List<ushort>();
                         device.Add(productIds[i]);
-                        device.Add(versionIds[j]);
+                        device.Add(vendorIds[j]);
                         device.Add((ushort)k);
                         // Each entry is [product ID, vendor ID, index], in that order.
                         devices.Add(device);
@@ -200,7 +199,7 @@ namespace USBHandleKeyBoard_14
                         {
                             firstIndex = k;
                             firPid = productIds[i];
-                            firVid = versionIds[j];
+                            firVid = vendorIds[j];
                         }
                     }
                 }
@@ -235,7 +234,7 @@ namespace USBHandleKeyBoard_14
                 // opened again here, after the handle opened by the previous scan is closed, and
                 // its lengths are read again.
                 closeDevice(selectHandle);
-                PublicValue.p = selectHandle = EvleNoUSB.OpenUSBDeviceEx(selectVid, selectPid, (ushort)selectDeviceIndex);//打开USB设??POINTAPI
+                PublicValue.p = selectHandle = EvleNoUSB.OpenUSBDeviceEx(selectVid, selectPid, (ushort)selectDeviceIndex);//打开USB设备，POINTAPI
                 PublicValue.dwBytesToRead = EvleNoUSB.GetInputLength(PublicValue.p);//获取可从USB设备接收的数据字节数
                 PublicValue.dwBytesToWrite = EvleNoUSB.GetOutputLength(PublicValue.p);//获取可向USB设备发送的数据字节数
                 return true;
@@ -271,7 +270,7 @@ namespace USBHandleKeyBoard_14
             }
         }
 
-        //打开设备联???
+        //打开设备连接
         private void isOpenMethod()
         {
             // Runs on openDeviceThread. loadDevice reads PublicValue.isopen only after joining
@@ -279,7 +278,7 @@ namespace USBHandleKeyBoard_14
             PublicValue.isopen = OpenDevice();
         }
 
-        //读取设备的线??
+        //读取设备的线程
         private void StartDeviceThread()
         {
             // At most one scan thread runs at a time: it is created once and replaced only after
@@ -380,7 +379,7 @@ namespace USBHandleKeyBoard_14
 
         }
 
-        //周期性读取设备和属??
+        //周期性读取设备和属性
         private void load_Tick(object sender, EventArgs e)
         {
             StartDeviceThread();
@@ -657,7 +656,7 @@ namespace USBHandleKeyBoard_14
                     {
 
                         case 5:
-                            if (PublicValue.FStype == 1001)
+                            if (PublicValue.FStype == dicType.USBD11)
                             {
                                 label2.ForeColor = Color.FromArgb(63, 77, 97);
                             }
@@ -684,8 +683,8 @@ namespace USBHandleKeyBoard_14
                     // Tag on another control type changes nothing here. Every ComboBox directly in
                     // panel3 is cleared.
                     foreach (Control control in panel3.Controls) {
-                        if (control is System.Windows.Forms.TextBox || ("key").Equals(control.Tag)) {
-                            if (!("test").Equals(control.Tag) && control is System.Windows.Forms.TextBox) {
+                        if (control is System.Windows.Forms.TextBox || "key".Equals(control.Tag)) {
+                            if (!"test".Equals(control.Tag) && control is System.Windows.Forms.TextBox) {
                                 control.Text = string.Empty;
                                 control.BackColor = Color.White;
                             }
@@ -743,7 +742,7 @@ namespace USBHandleKeyBoard_14
             // binding.
             cmb.DisplayMember = "StrText";
             cmb.ValueMember = "StrValue";
-            // 每次重建都从标题开始：与旧列表共用 al 的 CurrencyManager 会带上旧的选中项，并把它设给选中的按键
+            // 每次重建都从标题开始：与旧列表共用 shortcutItems 的 CurrencyManager 会带上旧的选中项，并把它设给选中的按键
             cmb.BindingContext = new BindingContext();
             // The name comes from the count of named combo boxes of the same type at the time of
             // the call.
@@ -802,24 +801,24 @@ namespace USBHandleKeyBoard_14
                     case 3:
                         // These FStype checks are mutually exclusive, so at most one picture is
                         // set. Any other FStype keeps the previous picture.
-                        if (PublicValue.FStype == 2 && DeviceADL.DeviceVs.Contains("FS2016BT2")) {
+                        if (PublicValue.FStype == dicType.FSDoubleBT && DeviceADL.DeviceVs.Contains("FS2016BT2")) {
                             pictureBox12.Image = Image.FromFile("Images/FS2016BT2.png");
                         }
-                        if (PublicValue.FStype == 3)
+                        if (PublicValue.FStype == dicType.FSTribleBT)
                         {
                             pictureBox12.Image = Image.FromFile("Images/FS3_P-02-01.png");
                         }
-                        if (PublicValue.FStype == 4)
+                        if (PublicValue.FStype == dicType.FSTribleNOBT)
                         {
                             pictureBox12.Image = Image.FromFile("Images/USB Switch3-02-01.png");
                         }
-                        if (PublicValue.FStype == 5)
+                        if (PublicValue.FStype == dicType.USBS1)
                         {
                             pictureBox12.Image = Image.FromFile("Images/USB Switch6_1-01.png");
                         }
                         break;
                     case 5:
-                        if (PublicValue.FStype == 1001)
+                        if (PublicValue.FStype == dicType.USBD11)
                         {
                             picPanel.Visible = true;
                             p4.Visible = true;
@@ -849,7 +848,7 @@ namespace USBHandleKeyBoard_14
                 if (DeviceADL.DeviceVs.Contains("FS2016BT1") || DeviceADL.DeviceVs.Contains("FS2016BT2")) { //蓝牙键盘 这里是判断蓝牙键盘是否是2016BT1  当2016BT1连接手机时，需要激活键盘 而2016BT2只需要上电就提供电源视为激活。
                     string strKeyPairTime = DeviceADL.ReadKeyPairTime();
                     // An empty key-pair time, or -1, switches to the USB picture, disables the
-                    // settings controls and sets isworngBt. decimal.Parse throws on non-numeric
+                    // settings controls and sets isWrongBt. decimal.Parse throws on non-numeric
                     // text.
                     if (string.IsNullOrEmpty(strKeyPairTime) || decimal.Parse(strKeyPairTime) == decimal.MinusOne)
                     {
@@ -870,7 +869,7 @@ namespace USBHandleKeyBoard_14
                         {
                             MessageBox.Show("ブルートゥース初期化に失敗し、設備を再調達して下さい。！");
                         }
-                        isworngBt = true;
+                        isWrongBt = true;
                     }
                     else
                     {
@@ -882,16 +881,15 @@ namespace USBHandleKeyBoard_14
                         double v = DeviceADL.ReadVBat();
                         // ReadVBat is divided by 1000 and rounded to two places, so 3712 becomes
                         // 3.71.
-                        double a = v / 1000.0;
-                        double b = PubMethod.JSRound(a,2);
-                        if (b < 1) {
-                            b = 0;//电压低于1伏就当成0伏处理
+                        double voltage = PubMethod.JSRound(v / 1000.0, 2);
+                        if (voltage < 1) {
+                            voltage = 0;//电压低于1伏就当成0伏处理
                         }
                         decimal t = decimal.Parse(strKeyPairTime);
                         pictureBox30.Visible = true;
                         button18.Location = new Point(475,450);
                         changeBlueBottom();
-                        isworngBt = false;
+                        isWrongBt = false;
                     }
                     
                 }

@@ -32,19 +32,18 @@ namespace USBHandleKeyBoard_14
             // The Graphics object is disposed before the bitmap is assigned, so all drawing is
             // finished when the picture box takes it.
             graphics.Dispose();
-            bmp0 = bitmap;
-            pb.BackgroundImage = bmp0;
+            pb.BackgroundImage = bitmap;
         }
 
 
         /// <summary>
         /// Chooses which key fields and macro buttons to show from the device version string, then
-        /// fills them from ArryKeyModel.keylist. Nothing happens while isworngBt is true. The count
+        /// fills them from ArryKeyModel.keylist. Nothing happens while isWrongBt is true. The count
         /// argument is only consulted for "2MOS2" strings; the other families ignore it.
         /// </summary>
         private void showDeviceData(int count)
         {
-            if (!isworngBt)
+            if (!isWrongBt)
             {
                 // These are substring tests on the version string, so the first branch whose name
                 // appears wins.
@@ -381,8 +380,7 @@ namespace USBHandleKeyBoard_14
                 ArryKeyModel.keylist[1].PressModel = ADL.DeviceADL.keyPressModels[1];
             }
             oldBox = key15;
-            var text = "Key1: " + getKey(ArryKeyModel.keylist[1].Keyvalue) + ArryKeyModel.keylist[1].Keyvalue + "\r\n";
-            notifyStr = text;
+            notifyStr = "Key1: " + getKey(ArryKeyModel.keylist[1].Keyvalue) + ArryKeyModel.keylist[1].Keyvalue + "\r\n";
         }
 
         private void fill2MOS3()
@@ -474,9 +472,9 @@ namespace USBHandleKeyBoard_14
             // against the current working directory.
             if (oldBtnPic != null)
             {
-                var sname = oldBtnPic.Tag.ToString();
-                oldBtnPic.Image = Image.FromFile("Images/" + sname);
-                oldBtnTboxPic.Image = Image.FromFile("Images/" + sname);
+                var imageName = oldBtnPic.Tag.ToString();
+                oldBtnPic.Image = Image.FromFile("Images/" + imageName);
+                oldBtnTboxPic.Image = Image.FromFile("Images/" + imageName);
             }
             button14.Image = Image.FromFile("Images/4-01-01.png");
             skinButton4.Image = Image.FromFile("Images/4-01-01.png");

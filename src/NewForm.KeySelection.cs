@@ -360,9 +360,9 @@ namespace USBHandleKeyBoard_14
             // then opens this one and turns its arrow to "∧".
             if ("∨".Equals(button.Text))
             {
-                if ((this.oldPanel != null) && (this.oldLabel != null))
+                if ((this.oldPanel != null) && (this.oldArrow != null))
                 {
-                    this.oldLabel.Text = "∨";
+                    this.oldArrow.Text = "∨";
                     this.oldPanel.Visible = false;
                     change = this.oldPanel.Height;
                     foreach (System.Windows.Forms.Control control3 in this.panel13.Controls)
@@ -377,7 +377,7 @@ namespace USBHandleKeyBoard_14
                     }
                     // The Tag of the previously opened arrow selects which icon goes back to its
                     // plain image. The "_1" files are the highlighted versions set on expansion.
-                    int num5 = int.Parse(this.oldLabel.Tag.ToString());
+                    int num5 = int.Parse(this.oldArrow.Tag.ToString());
                     if (num5 == 1)
                     {
                         this.pictureBox20.Image = Image.FromFile("Images/keyboard.png");
@@ -516,7 +516,7 @@ namespace USBHandleKeyBoard_14
                         control5.Top += change;
                     }
                 }
-                this.oldLabel = button;
+                this.oldArrow = button;
             }
             else if (!this.showFlag)
             {
@@ -596,7 +596,7 @@ namespace USBHandleKeyBoard_14
                 // Cleared so the next expansion does not hide this panel again and shift the rows
                 // a second time.
                 this.oldPanel = null;
-                this.oldLabel = null;
+                this.oldArrow = null;
             }
         }
 

@@ -42,10 +42,10 @@ namespace USBHandleKeyBoard_14
             pictureBox12.Visible = false;
             if (ccb != null)
             {
-                // al and shortDic must be emptied before readShortcurt runs again, because it
-                // appends to al and adds to shortDic. Leftover keys would make the reload fail on
+                // shortcutItems and shortDic must be emptied before readShortcurt runs again, because it
+                // appends to shortcutItems and adds to shortDic. Leftover keys would make the reload fail on
                 // the first repeated key.
-                al.Clear();
+                shortcutItems.Clear();
                 shortDic.Clear();
                 if (this.keyboardPanel.Controls.Contains(ccb))
                 {
@@ -53,7 +53,7 @@ namespace USBHandleKeyBoard_14
                     ccb = null;
                 }
             }
-            // A new combo box is built on every language change, and readShortcurt binds it to al.
+            // A new combo box is built on every language change, and readShortcurt binds it to shortcutItems.
             ccb = getCtrlComBox();
             this.keyboardPanel.Controls.Add(ccb);
             // Only the Japanese branch shows the 無変換/変換/カナ row and moves comboBox2 below it;
@@ -950,8 +950,8 @@ namespace USBHandleKeyBoard_14
                     case 3: value = "コンビネーションキー"; break;
                 }
                 // The first entry is a heading in the current language, so shortcut rows start at
-                // index 1 of al.
-                al.Add(new ComboBoxData(value, value));
+                // index 1 of shortcutItems.
+                shortcutItems.Add(new ComboBoxData(value, value));
                 while ((line = sr.ReadLine()) != null)
                 {
                     if (line.Contains(","))
@@ -961,16 +961,16 @@ namespace USBHandleKeyBoard_14
                         // are skipped.
                         string key = line.Substring(0, line.IndexOf(","));
                         string val = line.Substring(line.IndexOf(",") + 1);
-                        al.Add(new ComboBoxData(key, key));
+                        shortcutItems.Add(new ComboBoxData(key, key));
                         // Dictionary.Add throws on a key already present. A CSV with a repeated
                         // first column, or a reload without emptying shortDic first, therefore
                         // falls into the catch below, which closes the file. Rows read before the
-                        // repeat stay in al, but DataSource is never set.
+                        // repeat stay in shortcutItems, but DataSource is never set.
                         shortDic.Add(key, val);
                     }
                 }
 
-                ccb.DataSource = al;
+                ccb.DataSource = shortcutItems;
                 sr.Close();
             }
             catch (System.Exception)
@@ -1013,10 +1013,10 @@ namespace USBHandleKeyBoard_14
 
 
                     // Cleared and rebuilt for the same reason as in the language change:
-                    // readShortcurt appends to al and shortDic.
+                    // readShortcurt appends to shortcutItems and shortDic.
                     if (ccb != null)
                     {
-                        al.Clear();
+                        shortcutItems.Clear();
                         shortDic.Clear();
                         if (this.keyboardPanel.Controls.Contains(ccb))
                         {

@@ -228,7 +228,7 @@ namespace USBHandleKeyBoard_14
                         ADL.DeviceADL.ReadPressModel();
                     }
 
-                    if (!isworngBt)
+                    if (!isWrongBt)
                     {
                         // The pedal count read from the device selects the layout. For three
                         // pedals, FStype then tells the variants apart.

@@ -71,13 +71,13 @@ namespace USBHandleKeyBoard_14
 
         TextBox oldBox;
 
-        ArrayList al = new ArrayList();
+        ArrayList shortcutItems = new ArrayList();
         ushort deviceIndex = 1;
-        ushort[] productIds = { 0xE027, 0xE028 };
-        ushort[] versionIds = { 0x1A86 };
-
-
         //支持的产品代码列表
+        ushort[] productIds = { 0xE027, 0xE028 };
+        ushort[] vendorIds = { 0x1A86 };
+
+
 
         /// <summary>
         /// The button whose highlighted image is restored from its Tag on the next selection.
@@ -113,7 +113,7 @@ namespace USBHandleKeyBoard_14
         /// <summary>
         /// The open section panel and its arrow button. Both are null when no section is open.
         /// </summary>
-        Button oldLabel;
+        Button oldArrow;
 
         CtrlComboBox ccb;
 
@@ -139,7 +139,7 @@ namespace USBHandleKeyBoard_14
         bool isPullOrInsert = false; //表示是否存在设备插拔动作
 
         bool isFirstInsert; //是否暂时进行设备个数判断
-        bool isworngBt; //是否正在检测设备性能
+        bool isWrongBt; //蓝牙初始化是否失败
 
         bool isNotify = false;
 
@@ -487,8 +487,8 @@ namespace USBHandleKeyBoard_14
             Rectangle rect = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
             // This takes the form size in proportion to the primary screen against 1920×1080. For
             // example, a 2560-wide screen with a 1300-wide form gives 2560 / 1920 × 1300 = 1733.
-            screenWidth = (int)((Convert.ToDouble(rect.Width) / (double)1920) * this.Width);
-            screenHeight = (int)((Convert.ToDouble(rect.Height) / (double)1080) * this.Height);
+            screenWidth = (int)((Convert.ToDouble(rect.Width) / 1920.0) * this.Width);
+            screenHeight = (int)((Convert.ToDouble(rect.Height) / 1080.0) * this.Height);
             label9.ForeColor = Color.White;
             label10.ForeColor = Color.White;
             // The setting is 1-based, and the combo index is Language − 1. For 1 the handler is
@@ -561,7 +561,7 @@ namespace USBHandleKeyBoard_14
             // included, still reach base.WndProc.
             if (m.Msg == 0x0110)
             {
-                BandTest_WinForm_.Utils1.LogUtil.DLog((object)m.Result);
+                BandTest_WinForm_.Utils1.LogUtil.DLog(m.Result);
                 BandTest_WinForm_.Utils1.LogUtil.DLog(m.ToString());
                 MessageBox.Show(m.Result.ToString());
             }
@@ -592,7 +592,7 @@ namespace USBHandleKeyBoard_14
                 // 设置要启动的应用程序 
                 p.StartInfo.FileName = "InstallBand.bat";
                 // 设置启动参数 
-                p.StartInfo.Arguments = string.Format("10");
+                p.StartInfo.Arguments = "10";
                 // 设置不显示启动窗口 
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -611,7 +611,7 @@ namespace USBHandleKeyBoard_14
             }
             catch (Exception e)
             {
-                Console.WriteLine("Exception Occurred :{0},{1}", e.Message, e.StackTrace.ToString());
+                Console.WriteLine("Exception Occurred :{0},{1}", e.Message, e.StackTrace);
                 p.Close();
             }
         }
@@ -650,21 +650,21 @@ namespace USBHandleKeyBoard_14
             Uri baseAddress = new Uri("net.pipe://localhost/EltaRenTrans");
             // The host is held only in a local variable and is never closed here, so the service
             // remains open once Open succeeds.
-            ServiceHost binFileService = new ServiceHost(typeof(ClientServer), baseAddress);
+            ServiceHost serviceHost = new ServiceHost(typeof(ClientServer), baseAddress);
 
             ServiceMetadataBehavior behavior = new ServiceMetadataBehavior();
-            binFileService.Description.Behaviors.Add(behavior);
+            serviceHost.Description.Behaviors.Add(behavior);
 
             // ServiceHost adds a ServiceBehaviorAttribute to the description for the service type,
             // so Find returns it and the assignment below applies.
-            ServiceBehaviorAttribute sba = binFileService.Description.Behaviors.Find<ServiceBehaviorAttribute>();
+            ServiceBehaviorAttribute sba = serviceHost.Description.Behaviors.Find<ServiceBehaviorAttribute>();
             sba.MaxItemsInObjectGraph = 2147483647;
 
             // An empty relative address puts the endpoint at the base address itself.
-            binFileService.AddServiceEndpoint(typeof(IClientServer), binding, "");
+            serviceHost.AddServiceEndpoint(typeof(IClientServer), binding, "");
 
 
-            binFileService.Open();
+            serviceHost.Open();
         }
         #endregion
 
@@ -717,34 +717,32 @@ namespace USBHandleKeyBoard_14
                         initInfoArr[i] = Convert.ToDouble(controlInfoArr[i], System.Globalization.CultureInfo.InvariantCulture);
                     }
 
-                    // Despite the local names, slot 0 holds Left, slot 1 Top, slot 2 Width and
-                    // slot 3 Height, matching the stored order.
-                    int width = Convert.ToInt32(initInfoArr[0]);
-                    int height = Convert.ToInt32(initInfoArr[1]);
-                    int left = Convert.ToInt32(initInfoArr[2]);
-                    int top = Convert.ToInt32(initInfoArr[3]);
+                    int left = Convert.ToInt32(initInfoArr[0]);
+                    int top = Convert.ToInt32(initInfoArr[1]);
+                    int width = Convert.ToInt32(initInfoArr[2]);
+                    int height = Convert.ToInt32(initInfoArr[3]);
                     Font oldFont = new Font(item.Font.Name, float.Parse(initInfoArr[4].ToString()));
                     // When a current value no longer equals its stored value times the scale, the
                     // current value replaces the stored one. The same applies to Top, Width and
                     // Height below.
-                    if (item.Left != Convert.ToInt32(width * scaleX))
+                    if (item.Left != Convert.ToInt32(left * scaleX))
                     {
-                        width = Convert.ToInt32(item.Left);
+                        left = item.Left;
                     }
 
-                    if (item.Top != Convert.ToInt32(height * scaleY))
+                    if (item.Top != Convert.ToInt32(top * scaleY))
                     {
-                        height = Convert.ToInt32(item.Top);
+                        top = item.Top;
                     }
 
-                    if (item.Width != Convert.ToInt32(left * scaleX))
+                    if (item.Width != Convert.ToInt32(width * scaleX))
                     {
-                        left = Convert.ToInt32(item.Width);
+                        width = item.Width;
                     }
 
-                    if (item.Height != Convert.ToInt32(top * scaleY))
+                    if (item.Height != Convert.ToInt32(height * scaleY))
                     {
-                        top = Convert.ToInt32(item.Height);
+                        height = item.Height;
                     }
                     // The font size is compared after a round trip through its string form. If it
                     // differs from the stored size times min(scaleX, scaleY), the current size
@@ -757,7 +755,7 @@ namespace USBHandleKeyBoard_14
                     {
                         // The write keeps the Left,Top,Width,Height,FontSize order that
                         // ControlsChange reads.
-                        controlInfo[item.Name] = width + "," + height + "," + left + "," + top + "," + oldFont.Size.ToString(System.Globalization.CultureInfo.InvariantCulture);  //修改已初始化控件信息
+                        controlInfo[item.Name] = left + "," + top + "," + width + "," + height + "," + oldFont.Size.ToString(System.Globalization.CultureInfo.InvariantCulture);  //修改已初始化控件信息
                     }
                 }
 
