@@ -314,8 +314,7 @@ namespace USBHandleKeyBoard_14
                         }
 
 
-                        string funttext = model.Func_code;
-                        string funvalue = ReplaceStr(funttext, cb.Tag.ToString());
+                        string funvalue = ReplaceStr(model.Func_code, cb.Tag.ToString());
                     }
                 }
 
@@ -338,7 +337,6 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         public string ReplaceStr(string text, string repstr)
         {
-            string result = null;
             if (text != null && text != "")
             {
                 string[] split = text.Split('+');
@@ -374,8 +372,7 @@ namespace USBHandleKeyBoard_14
                     }
                 }
             }
-            result = text;
-            return result;
+            return text;
         }
         /// <summary>
         /// Records a pressed key into the KeyModel held in the box's Tag; keys are ignored unless
@@ -473,7 +470,7 @@ namespace USBHandleKeyBoard_14
                     if (key_string != "")
                     {
 
-                        string[] sss = null;
+                        string[] parts = null;
                         // The first key on a fresh model sets both the text and Key_code, then
                         // returns early, so this first display is not lower-cased.
                         if (model.Keychangtext == null)
@@ -486,10 +483,10 @@ namespace USBHandleKeyBoard_14
                         }
                         else
                         {
-                            sss = model.Keychangtext.Split('+');
+                            parts = model.Keychangtext.Split('+');
                             // Splitting an empty string gives one empty part, and that case counts
                             // as no entry.
-                            if (sss.Length == 1 && sss[0] == "")
+                            if (parts.Length == 1 && parts[0] == "")
                             {
                                 model.Keychangtext = key_string;
                                 model.Key_code = key_string;
@@ -503,7 +500,7 @@ namespace USBHandleKeyBoard_14
                                     // ordinary keys are held, and modifiers do not count toward
                                     // that limit. When the key is refused, Keychangtext stays as
                                     // it was.
-                                    if (isFill(sss) > 6)
+                                    if (countKeys(parts) > 6)
                                     {
                                         switch (Settings.Default.Language)
                                         {
@@ -535,7 +532,7 @@ namespace USBHandleKeyBoard_14
                                 // locking mode.
                                 if (model.Keychangtext != "")
                                 {
-                                    if (isFill(sss) > 6)
+                                    if (countKeys(parts) > 6)
                                     {
                                         switch (Settings.Default.Language)
                                         {
@@ -588,7 +585,7 @@ namespace USBHandleKeyBoard_14
                                         string del_string = "";
 
 
-                                        if (sss.Length != 0)
+                                        if (parts.Length != 0)
                                         {
                                             if (model.Key_code == "")
                                             {
@@ -600,14 +597,14 @@ namespace USBHandleKeyBoard_14
                                                 // follow, they are kept before the new key: "a+ctrl"
                                                 // with b gives "ctrl+b". If it is the only part, it
                                                 // is swapped directly, "a" to "b".
-                                                if (model.Key_code.ToLower() == sss[0].ToLower())
+                                                if (model.Key_code.ToLower() == parts[0].ToLower())
                                                 {
 
-                                                    if (sss.Length > 1)
+                                                    if (parts.Length > 1)
                                                     {
-                                                        if (sss[1] != "")
+                                                        if (parts[1] != "")
                                                         {
-                                                            del_string = model.Keychangtext.Substring(sss[0].Length + 1);
+                                                            del_string = model.Keychangtext.Substring(parts[0].Length + 1);
                                                         }
                                                     }
                                                     else
@@ -626,7 +623,7 @@ namespace USBHandleKeyBoard_14
 
                                                 }
                                                 else
-                                                if (sss != null && sss.Length > 1)
+                                                if (parts != null && parts.Length > 1)
                                                 {
                                                     // Example: Keychangtext "Ctrl+a" with Key_code "a";
                                                     // pressing b removes "+a" and gives "Ctrl+b".
@@ -674,12 +671,12 @@ namespace USBHandleKeyBoard_14
         /// "CTRL" counts as an ordinary key. Example: with five ordinary keys it returns 6 and the
         /// new key is appended; with six it returns 7 and the "&gt; 6" checks refuse the key.
         /// </summary>
-        private int isFill(string[] sss)
+        private int countKeys(string[] parts)
         {
             int num = 1;
-            for (int i = 0; i <= sss.Length - 1; i++)
+            for (int i = 0; i <= parts.Length - 1; i++)
             {
-                switch (sss[i])
+                switch (parts[i])
                 {
                     case "Ctrl":
 

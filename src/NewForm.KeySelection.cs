@@ -157,7 +157,7 @@ namespace USBHandleKeyBoard_14
                             this.groupBox4.Enabled = true;
                             this.radioButton4.Checked = true;
                             // A null SuoDingTime becomes an empty string here.
-                            this.numericUpDown4.Text = string.Concat((object)model.SuoDingTime);
+                            this.numericUpDown4.Text = model.SuoDingTime.ToString();
                         }
                         else
                         {
@@ -198,7 +198,7 @@ namespace USBHandleKeyBoard_14
                     // Same CheckBox and Tag rule as in key_MouseClick, matched against Video.
                     foreach (System.Windows.Forms.Control control in this.videoPanel.Controls)
                     {
-                        if (control.Tag.ToString().Equals(string.Concat((object)model.Video)))
+                        if (control.Tag.ToString().Equals(model.Video.ToString()))
                         {
                             ((CheckBox)control).Checked = true;
                             this.oldCheck = (CheckBox)control;
@@ -216,7 +216,7 @@ namespace USBHandleKeyBoard_14
                     this.tabControl1.SelectedTab = this.tabControl1.TabPages[4];
                     foreach (System.Windows.Forms.Control control2 in this.gamePanel.Controls)
                     {
-                        if (control2.Tag.ToString().Equals(string.Concat((object)model.Game)))
+                        if (control2.Tag.ToString().Equals(model.Game.ToString()))
                         {
                             ((CheckBox)control2).Checked = true;
                             this.oldCheck = (CheckBox)control2;
@@ -247,9 +247,9 @@ namespace USBHandleKeyBoard_14
                                 break;
                         }
                         this.button6.PerformClick();
-                        this.numericUpDown1.Text = string.Concat((object)model.Mouse_x);
-                        this.numericUpDown2.Text = string.Concat((object)model.Mouse_y);
-                        this.numericUpDown3.Text = string.Concat((object)model.Wheel);
+                        this.numericUpDown1.Text = model.Mouse_x.ToString();
+                        this.numericUpDown2.Text = model.Mouse_y.ToString();
+                        this.numericUpDown3.Text = model.Wheel.ToString();
                         this.showFlag = false;
                         this.tabControl1.SelectedTab = this.tabControl1.TabPages[1];
                         break;
@@ -274,19 +274,18 @@ namespace USBHandleKeyBoard_14
         {
             Button button = (Button)sender;
             Panel parent = (Panel)button.Parent;
-            int num2 = int.Parse(button.Tag.ToString());
+            int section = int.Parse(button.Tag.ToString());
             // Only a user click with a key box selected switches that key's assignment type and
             // clears the matching inputs. Nothing here runs while showFlag is set.
             if ((this.tb != null) && !this.showFlag)
             {
                 this.button11.PerformClick();
-                object tag = this.tb.Tag;
-                KeyModel model2 = (KeyModel)tag;
+                KeyModel model = (KeyModel)this.tb.Tag;
                 // The header Tag picks both the section and the Combin written to the model: 1
                 // keyboard → 3, 2 mouse → 2, 3 text → 4, 4 media → 7, 5 game → 8. These are the
                 // codes changeColor and key_MouseClick switch on. Any other tag leaves Combin
                 // unchanged.
-                switch (num2)
+                switch (section)
                 {
                     case 1:
                         {
@@ -310,7 +309,7 @@ namespace USBHandleKeyBoard_14
                                 this.comboBox2.Text = "特殊キー";
                             }
                             this.radioButton1.Checked = true;
-                            model2.Combin = 3;
+                            model.Combin = 3;
                             break;
                         }
                     case 2:
@@ -320,13 +319,13 @@ namespace USBHandleKeyBoard_14
                         this.numericUpDown1.Text = "0";
                         this.numericUpDown2.Text = "0";
                         this.numericUpDown3.Text = "0";
-                        model2.Combin = 2;
+                        model.Combin = 2;
                         break;
 
                     case 3:
                         this.textBox1.Text = "";
-                        model2.Combin = 4;
-                        model2.Islongpress = false;
+                        model.Combin = 4;
+                        model.Islongpress = false;
                         break;
 
                     case 4:
@@ -337,7 +336,7 @@ namespace USBHandleKeyBoard_14
                                 ((CheckBox)control).Checked = false;
                             }
                         }
-                        model2.Combin = 7;
+                        model.Combin = 7;
                         break;
 
                     case 5:
@@ -348,12 +347,12 @@ namespace USBHandleKeyBoard_14
                                 ((CheckBox)control2).Checked = false;
                             }
                         }
-                        model2.Combin = 8;
+                        model.Combin = 8;
                         break;
                 }
                 // The model is stored back in the box's Tag, so later reads of tb.Tag see the new
                 // Combin.
-                this.tb.Tag = model2;
+                this.tb.Tag = model;
             }
             int change = 0;
             // "∨" marks a collapsed section. Clicking it first closes whichever section is open,
@@ -377,24 +376,24 @@ namespace USBHandleKeyBoard_14
                     }
                     // The Tag of the previously opened arrow selects which icon goes back to its
                     // plain image. The "_1" files are the highlighted versions set on expansion.
-                    int num5 = int.Parse(this.oldArrow.Tag.ToString());
-                    if (num5 == 1)
+                    int openSection = int.Parse(this.oldArrow.Tag.ToString());
+                    if (openSection == 1)
                     {
                         this.pictureBox20.Image = Image.FromFile("Images/keyboard.png");
                     }
-                    else if (num5 == 2)
+                    else if (openSection == 2)
                     {
                         this.pictureBox19.Image = Image.FromFile("Images/mouse.png");
                     }
-                    else if (num5 == 3)
+                    else if (openSection == 3)
                     {
                         this.pictureBox18.Image = Image.FromFile("Images/string.png");
                     }
-                    else if (num5 == 4)
+                    else if (openSection == 4)
                     {
                         this.pictureBox17.Image = Image.FromFile("Images/media.png");
                     }
-                    else if (num5 == 5)
+                    else if (openSection == 5)
                     {
                         this.pictureBox21.Image = Image.FromFile("Images/game.png");
                     }
@@ -404,7 +403,7 @@ namespace USBHandleKeyBoard_14
                     this.oldItem.ForeColor = Color.Black;
                 }
                 button.Text = "∧";
-                switch (num2)
+                switch (section)
                 {
                     case 1:
                         this.keyboardPanel.Visible = true;
@@ -527,7 +526,7 @@ namespace USBHandleKeyBoard_14
                     this.oldItem.ForeColor = Color.Black;
                 }
                 button.Text = "∨";
-                switch (num2)
+                switch (section)
                 {
                     case 1:
                         this.keyboardPanel.Visible = false;
@@ -669,18 +668,17 @@ namespace USBHandleKeyBoard_14
                 }
             }
             // The box's Tag must hold a KeyModel, otherwise this cast throws.
-            KeyModel tag2 = (KeyModel)box.Tag;
-            int combin = tag2.Combin;
+            KeyModel model = (KeyModel)box.Tag;
             // tb is assigned before the section buttons are clicked, because label_Click reads and
             // writes tb when it runs.
             this.tb = box;
-            switch (combin)
+            switch (model.Combin)
             {
                 case 1:
                 case 3:
                     {
                         this.button5.PerformClick();
-                        string[] strArray = tag2.Keychangtext.Split(new char[] { '+' });
+                        string[] strArray = model.Keychangtext.Split(new char[] { '+' });
                         // Modifiers are cleared first so ones from the previously selected key do
                         // not stay checked.
                         this.checkBox1.Checked = false;
@@ -711,31 +709,29 @@ namespace USBHandleKeyBoard_14
                         }
                         // Press modes are exclusive and ranked: IsSuoding first, then Iswuchong,
                         // then Islongpress, otherwise the plain mode.
-                        if (tag2.IsSuoding)
+                        if (model.IsSuoding)
                         {
                             this.radioButton4.Checked = true;
-                            int? suoDingTime = tag2.SuoDingTime;
-                            int num3 = 0;
                             // A missing or zero SuoDingTime shows 1. For example, null and 0 both
                             // give "1", while 5 gives "5".
-                            if ((suoDingTime.GetValueOrDefault() == num3) || !suoDingTime.HasValue)
+                            if (model.SuoDingTime.GetValueOrDefault() == 0)
                             {
                                 this.numericUpDown4.Text = "1";
                             }
                             else
                             {
-                                this.numericUpDown4.Text = string.Concat((object)tag2.SuoDingTime);
+                                this.numericUpDown4.Text = model.SuoDingTime.ToString();
                             }
                         }
                         else
                         {
                             // Reset to 1 so the field does not keep the previous key's time.
                             this.numericUpDown4.Text = "1";
-                            if (tag2.Iswuchong)
+                            if (model.Iswuchong)
                             {
                                 this.radioButton3.Checked = true;
                             }
-                            else if (tag2.Islongpress)
+                            else if (model.Islongpress)
                             {
                                 this.radioButton2.Checked = true;
                             }
@@ -759,7 +755,7 @@ namespace USBHandleKeyBoard_14
                     this.ckbMouseMiddle.Checked = false;
                     // Mouse_key values 1, 2 and 4 check left, right and middle. Any other value,
                     // including a sum such as 3, leaves all three unchecked.
-                    switch (tag2.Mouse_key)
+                    switch (model.Mouse_key)
                     {
                         case 1:
                             this.ckbMouseLeft.Checked = true;
@@ -772,9 +768,9 @@ namespace USBHandleKeyBoard_14
                             break;
                     }
                     this.button6.PerformClick();
-                    this.numericUpDown1.Text = string.Concat((object)tag2.Mouse_x);
-                    this.numericUpDown2.Text = string.Concat((object)tag2.Mouse_y);
-                    this.numericUpDown3.Text = string.Concat((object)tag2.Wheel);
+                    this.numericUpDown1.Text = model.Mouse_x.ToString();
+                    this.numericUpDown2.Text = model.Mouse_y.ToString();
+                    this.numericUpDown3.Text = model.Wheel.ToString();
                     box.BackColor = Color.Silver;
                     break;
                 case 7:
@@ -785,7 +781,7 @@ namespace USBHandleKeyBoard_14
                     // others are unchecked.
                     foreach (System.Windows.Forms.Control control in this.videoPanel.Controls)
                     {
-                        if (control.Tag.ToString().Equals(string.Concat((object)tag2.Video)))
+                        if (control.Tag.ToString().Equals(model.Video.ToString()))
                         {
                             ((CheckBox)control).Checked = true;
                             this.oldCheck = (CheckBox)control;
@@ -802,7 +798,7 @@ namespace USBHandleKeyBoard_14
                     // Same rule as for videoPanel, matched against Game.
                     foreach (System.Windows.Forms.Control control2 in this.gamePanel.Controls)
                     {
-                        if (control2.Tag.ToString().Equals(string.Concat((object)tag2.Game)))
+                        if (control2.Tag.ToString().Equals(model.Game.ToString()))
                         {
                             ((CheckBox)control2).Checked = true;
                             this.oldCheck = (CheckBox)control2;
@@ -819,7 +815,7 @@ namespace USBHandleKeyBoard_14
             this.showFlag = false;
             // Combin 0 is not handled by the switch above. Such a key calls closeButton, after the
             // flag is cleared.
-            if (tag2.Combin == 0)
+            if (model.Combin == 0)
             {
                 this.closeButton();
             }
@@ -830,7 +826,7 @@ namespace USBHandleKeyBoard_14
         /// True only when int.Parse succeeds. Null, empty, decimal or out-of-range text such as
         /// "2147483648" gives false; surrounding spaces and a leading sign are accepted.
         /// </summary>
-        private bool isInteager(string str)
+        private bool isInteger(string str)
         {
             try
             {
