@@ -42,7 +42,7 @@ namespace USBHandleKeyBoard_14
             pictureBox12.Visible = false;
             if (ccb != null)
             {
-                // shortcutItems and shortDic must be emptied before readShortcurt runs again, because it
+                // shortcutItems and shortDic must be emptied before readShortcuts runs again, because it
                 // appends to shortcutItems and adds to shortDic. Leftover keys would make the reload fail on
                 // the first repeated key.
                 shortcutItems.Clear();
@@ -53,7 +53,7 @@ namespace USBHandleKeyBoard_14
                     ccb = null;
                 }
             }
-            // A new combo box is built on every language change, and readShortcurt binds it to shortcutItems.
+            // A new combo box is built on every language change, and readShortcuts binds it to shortcutItems.
             ccb = getCtrlComBox();
             this.keyboardPanel.Controls.Add(ccb);
             // Only the Japanese branch shows the 無変換/変換/カナ row and moves comboBox2 below it;
@@ -66,7 +66,7 @@ namespace USBHandleKeyBoard_14
             if (comboBox1.SelectedIndex == 0)
             {
                 // The connection status is captured before SetLang and written back after
-                // ChangLanguage has translated it. This keeps the status through the switch, in
+                // ChangeLanguage has translated it. This keeps the status through the switch, in
                 // the new language.
                 string str = stateLabel.Text;
                 SetLanguage.SetLang("zh-CHS", this, typeof(NewForm));
@@ -74,18 +74,18 @@ namespace USBHandleKeyBoard_14
                 // The message switches in this form key on these numbers.
                 Properties.Settings.Default.Language = 1;
                 Properties.Settings.Default.Save();
-                ChangLanguage(ref str);
+                ChangeLanguage(ref str);
                 stateLabel.Text = str;
                 // A CSV path the user picked earlier takes priority over the per-language default
                 // file, so changing language keeps the same shortcut list.
                 string path = Properties.Settings.Default.Path;
                 if (string.IsNullOrEmpty(path))
                 {
-                    readShortcurt("file/shortcuts-zh.csv");
+                    readShortcuts("file/shortcuts-zh.csv");
                 }
                 else
                 {
-                    readShortcurt(path);
+                    readShortcuts(path);
                 }
             }
             else if (comboBox1.SelectedIndex == 1)
@@ -94,16 +94,16 @@ namespace USBHandleKeyBoard_14
                 SetLanguage.SetLang("en-US", this, typeof(NewForm));
                 Properties.Settings.Default.Language = 2;
                 Properties.Settings.Default.Save();
-                ChangLanguage(ref str);
+                ChangeLanguage(ref str);
                 stateLabel.Text = str;
                 string path = Properties.Settings.Default.Path;
                 if (string.IsNullOrEmpty(path))
                 {
-                    readShortcurt("file/shortcuts-en.csv");
+                    readShortcuts("file/shortcuts-en.csv");
                 }
                 else
                 {
-                    readShortcurt(path);
+                    readShortcuts(path);
                 }
             }
             else if (comboBox1.SelectedIndex == 2)
@@ -112,7 +112,7 @@ namespace USBHandleKeyBoard_14
                 SetLanguage.SetLang("ja-JP", this, typeof(NewForm));
                 Properties.Settings.Default.Language = 3;
                 Properties.Settings.Default.Save();
-                ChangLanguage(ref str);
+                ChangeLanguage(ref str);
                 stateLabel.Text = str;
                 string path = Properties.Settings.Default.Path;
                
@@ -122,11 +122,11 @@ namespace USBHandleKeyBoard_14
                 comboBox2.Location = new Point(80, 217);
                 if (string.IsNullOrEmpty(path))
                 {
-                    readShortcurt("file/shortcuts-jp.csv");
+                    readShortcuts("file/shortcuts-jp.csv");
                 }
                 else
                 {
-                    readShortcurt(path);
+                    readShortcuts(path);
                 }
             }
 
@@ -260,7 +260,7 @@ namespace USBHandleKeyBoard_14
         /// returning it and also writing it back through ref. Any other string, or one already in
         /// the current language, comes back unchanged.
         /// </summary>
-        public string ChangLanguage(ref string str)
+        public string ChangeLanguage(ref string str)
         {
             switch (str)
             {
@@ -363,9 +363,9 @@ namespace USBHandleKeyBoard_14
         //左侧菜单图片点击事件
         private void pictureBox_sel_Click(object sender, EventArgs e)
         {
-            PictureBox lb = (PictureBox)sender;
+            PictureBox pb = (PictureBox)sender;
             // Same Tag mapping as the menu labels, so a label and its picture open the same page.
-            switch (int.Parse(lb.Tag.ToString()))
+            switch (int.Parse(pb.Tag.ToString()))
             {
                 case 1:
                     button5.PerformClick();
@@ -488,8 +488,8 @@ namespace USBHandleKeyBoard_14
         {
             methodPrint.PriL();
             ManageChecked(new KeyModel());
-            TextBox olk = (TextBox)sender;
-            tb = olk;
+            TextBox box = (TextBox)sender;
+            tb = box;
             showFlag = true;   //标志为，不显示当前按钮的配置
 
             // When the previous box was left empty, leaving it puts back its Keyvalue and resets
@@ -498,15 +498,15 @@ namespace USBHandleKeyBoard_14
             if (oldBox != null)
             {
                 oldBox.BackColor = Color.White;
-                KeyModel km = (KeyModel)oldBox.Tag;
+                KeyModel oldModel = (KeyModel)oldBox.Tag;
                 if (!isEmpty)
                 {
                     if (oldBox.Text.Trim().Equals(""))
                     {
                         if (oldBox != tb)
                         {
-                            oldBox.Text = km.Keyvalue;
-                            km.Keychangtext = km.Keyvalue;
+                            oldBox.Text = oldModel.Keyvalue;
+                            oldModel.Keychangtext = oldModel.Keyvalue;
                         }
                     }
                 }
@@ -532,8 +532,8 @@ namespace USBHandleKeyBoard_14
                     // Box names must have the form key_tab: "key1_3" gives key "key1" and tab "3".
                     // A name without '_' throws here. Tabs are tested with Contains from 1 upward,
                     // so "12" would match tab 1.
-                    string key_name = olk.Name.Split('_')[0];  //获取按键名称
-                    string tab_name = olk.Name.Split('_')[1];//获取Tabpage当前栏
+                    string key_name = box.Name.Split('_')[0];  //获取按键名称
+                    string tab_name = box.Name.Split('_')[1];//获取Tabpage当前栏
                     if (tab_name.Contains("1"))
                     {
                         // Tab 1 looks up a private field by name, ignoring case; the other tabs
@@ -628,7 +628,7 @@ namespace USBHandleKeyBoard_14
                 //6键HK6II
                 else if (DeviceADL.DeviceVs.Contains("2MOS2"))
                 {
-                    switch (olk.Name)
+                    switch (box.Name)
                     {
                         case "key6":
                             button4.Image = Image.FromFile("Images/" + "1-01-01" + ".png");
@@ -669,42 +669,41 @@ namespace USBHandleKeyBoard_14
             // Tag must be a KeyModel, and Combin picks the page: 1 and 3 keyboard, 4 macro, 2 and
             // 5 mouse, 7 media, 8 game. 0 closes the buttons, and other values leave the page as
             // it is.
-            KeyModel km1 = (KeyModel)olk.Tag;
-            int combin = km1.Combin;
+            KeyModel model = (KeyModel)box.Tag;
             //键盘
-            switch (combin)
+            switch (model.Combin)
             {
                 case 1:
                 case 3:
                     button5.PerformClick();
                     // The box shows Combin 1 and 3 lower-cased, so the modifiers are read from
                     // Keychangtext, which keeps their case.
-                    string comboxtext = km1.Keychangtext;
+                    string keyText = model.Keychangtext;
 
                     // "Ctrl+Alt+A" splits into three parts and checks checkBox2 and checkBox1.
                     // Matching is by substring. Each part ticks at most one box, tested in the
                     // order Alt, Ctrl, Windows, Shift.
-                    string[] comboxlist = comboxtext.Split('+');
+                    string[] parts = keyText.Split('+');
                     checkBox1.Checked = false;
                     checkBox2.Checked = false;
                     checkBox3.Checked = false;
                     checkBox4.Checked = false;
 
-                    foreach (string abc in comboxlist)
+                    foreach (string part in parts)
                     {
-                        if (abc.Contains("Alt"))
+                        if (part.Contains("Alt"))
                         {
                             checkBox1.Checked = true;
                         }
-                        else if (abc.Contains("Ctrl"))
+                        else if (part.Contains("Ctrl"))
                         {
                             checkBox2.Checked = true;
                         }
-                        else if (abc.Contains("Windows"))
+                        else if (part.Contains("Windows"))
                         {
                             checkBox3.Checked = true;
                         }
-                        else if (abc.Contains("Shift"))
+                        else if (part.Contains("Shift"))
                         {
                             checkBox4.Checked = true;
                         }
@@ -714,16 +713,16 @@ namespace USBHandleKeyBoard_14
                     // groupBox4 is usable only in locked mode.
                     groupBox4.Enabled = false;
 
-                    if (km1.IsSuoding)
+                    if (model.IsSuoding)
                     {
                         radioButton4.Checked = true;
                         groupBox4.Enabled = true;
                     }
-                    else if (km1.Iswuchong)
+                    else if (model.Iswuchong)
                     {
                         radioButton3.Checked = true;
                     }
-                    else if (km1.Islongpress)
+                    else if (model.Islongpress)
                     {
                         radioButton2.Checked = true;
                     }
@@ -731,13 +730,13 @@ namespace USBHandleKeyBoard_14
                     {
                         radioButton1.Checked = true;
                     }
-                    olk.BackColor = Color.LightGreen;
+                    box.BackColor = Color.LightGreen;
                     tabControl1.SelectedTab = tabControl1.TabPages[0];
                     break;
                 case 4:
                     button7.PerformClick(); //进入按键宏页面
-                    textBox1.Text = olk.Text;
-                    olk.BackColor = Color.SkyBlue;
+                    textBox1.Text = box.Text;
+                    box.BackColor = Color.SkyBlue;
                     tabControl1.SelectedTab = tabControl1.TabPages[2];
                     break;
                 case 2:
@@ -751,7 +750,7 @@ namespace USBHandleKeyBoard_14
                     this.DPISwitch.Checked = false;
                     // Mouse_key 1 is left, 2 right, 4 middle, 5 DPI up, 6 DPI down and 7 DPI
                     // switch. Any other value leaves every box unchecked.
-                    switch (km1.Mouse_key)
+                    switch (model.Mouse_key)
                     {
                         case 1:
                             ckbMouseLeft.Checked = true;
@@ -772,21 +771,21 @@ namespace USBHandleKeyBoard_14
                             DPISwitch.Checked = true;
                             break;
                     }
-                    this.numericUpDown1.Text = "" + km1.Mouse_x;
-                    this.numericUpDown2.Text = "" + km1.Mouse_y;
-                    this.numericUpDown3.Text = "" + km1.Wheel;
-                    olk.BackColor = Color.Silver;
+                    this.numericUpDown1.Text = "" + model.Mouse_x;
+                    this.numericUpDown2.Text = "" + model.Mouse_y;
+                    this.numericUpDown3.Text = "" + model.Wheel;
+                    box.BackColor = Color.Silver;
                     tabControl1.SelectedTab = tabControl1.TabPages[1];
                     break;
 
                 case 7:
-                    olk.BackColor = Color.Orange;
+                    box.BackColor = Color.Orange;
                     button8.PerformClick();
                     // Every control in videoPanel must be a CheckBox with a Tag. The one whose Tag
                     // equals Video is checked and kept as oldCheck.
                     foreach (Control c in videoPanel.Controls)
                     {
-                        if (c.Tag.ToString().Equals("" + km1.Video))
+                        if (c.Tag.ToString().Equals("" + model.Video))
                         {
                             ((CheckBox)c).Checked = true;
                             oldCheck = (CheckBox)c;
@@ -799,12 +798,12 @@ namespace USBHandleKeyBoard_14
                     tabControl1.SelectedTab = tabControl1.TabPages[3];
                     break;
                 case 8:
-                    olk.BackColor = Color.OliveDrab;
+                    box.BackColor = Color.OliveDrab;
                     button9.PerformClick();
                     // Same rule as the media page, matching Tag against Game.
                     foreach (Control c in gamePanel.Controls)
                     {
-                        if (c.Tag.ToString().Equals("" + km1.Game))
+                        if (c.Tag.ToString().Equals("" + model.Game))
                         {
                             ((CheckBox)c).Checked = true;
                             oldCheck = (CheckBox)c;
@@ -820,12 +819,12 @@ namespace USBHandleKeyBoard_14
             }
             // showFlag stays set while the page is filled above and is cleared only afterwards.
             showFlag = false;
-            if (km1.Combin == 0)
+            if (model.Combin == 0)
             {
                 closeButton();
             }
             // Kept so the next entry can reset this box's colour and text.
-            oldBox = olk;
+            oldBox = box;
         }
 
         /// <summary>
@@ -858,26 +857,26 @@ namespace USBHandleKeyBoard_14
             if (Properties.Settings.Default.Language == 1)
             {
                 string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                Process conn = new Process();
-                conn.StartInfo.FileName = path + "osk.exe";
-                conn.Start();
-                conn.Close();
+                Process oskProcess = new Process();
+                oskProcess.StartInfo.FileName = path + "osk.exe";
+                oskProcess.Start();
+                oskProcess.Close();
             }
             else if (Properties.Settings.Default.Language == 2)
             {
                 string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                Process conn = new Process();
-                conn.StartInfo.FileName = path + "osk2.exe";
-                conn.Start();
-                conn.Close();
+                Process oskProcess = new Process();
+                oskProcess.StartInfo.FileName = path + "osk2.exe";
+                oskProcess.Start();
+                oskProcess.Close();
             }
             else if (Properties.Settings.Default.Language == 3)
             {
                 string path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                Process conn = new Process();
-                conn.StartInfo.FileName = path + "osk3.exe";
-                conn.Start();
-                conn.Close();
+                Process oskProcess = new Process();
+                oskProcess.StartInfo.FileName = path + "osk3.exe";
+                oskProcess.Start();
+                oskProcess.Close();
             }
         }
         /// <summary>
@@ -933,7 +932,7 @@ namespace USBHandleKeyBoard_14
             isNotify = false;
         }
 
-        private void readShortcurt(string path)
+        private void readShortcuts(string path)
         {
             StreamReader sr = null;
             try
@@ -1013,7 +1012,7 @@ namespace USBHandleKeyBoard_14
 
 
                     // Cleared and rebuilt for the same reason as in the language change:
-                    // readShortcurt appends to shortcutItems and shortDic.
+                    // readShortcuts appends to shortcutItems and shortDic.
                     if (ccb != null)
                     {
                         shortcutItems.Clear();
@@ -1027,7 +1026,7 @@ namespace USBHandleKeyBoard_14
                         this.keyboardPanel.Controls.Add(ccb);
                     }
 
-                    readShortcurt(path1);
+                    readShortcuts(path1);
                 }
             
         }

@@ -23,9 +23,8 @@ namespace USBHandleKeyBoard_14
             }
 
             backgroundWorker2.ReportProgress(10);
-            Model.KeyModel keyModel = new Model.KeyModel();
-            bool flag = false;
-            bool flag2 = false;
+            bool written = false;
+            bool allKeysWritten = false;
             // Blocks until the device-opening thread has finished, so the handle tested next holds
             // that thread's result.
             openDeviceThread.Join();
@@ -55,59 +54,57 @@ namespace USBHandleKeyBoard_14
                 }));
                 Thread.Sleep(300);
                 backgroundWorker2.ReportProgress(60);
-                int num = 0;
-                byte[] array = new byte[9];
-                byte[] array2 = new byte[9];
-                byte[] array3 = new byte[9];
-                array[0] = 0;
-                array[1] = 1;
-                array[2] = 133;
+                int writtenCount = 0;
+                byte[] pressReport1 = new byte[9];
+                byte[] pressReport2 = new byte[9];
+                byte[] pressReport3 = new byte[9];
+                pressReport1[0] = 0;
+                pressReport1[1] = 1;
+                pressReport1[2] = 133;
                 // Both reports carry the key count plus one, e.g. 3 keys give 4. They are only
                 // sent to firmware above 3.4.
-                array[3] = (byte)(Model.ArryKeyModel.keylist.Count + 1);
-                array2[1] = (byte)(Model.ArryKeyModel.keylist.Count + 1);
+                pressReport1[3] = (byte)(Model.ArryKeyModel.keylist.Count + 1);
+                pressReport2[1] = (byte)(Model.ArryKeyModel.keylist.Count + 1);
                 // Each key's trigger (PressModel) in the layout ReadPressModel reads back: keys 1-7
-                // in array2[2..8], keys 8-15 in array3[1..8].
+                // in pressReport2[2..8], keys 8-15 in pressReport3[1..8].
                 for (int i = 0; i < Model.ArryKeyModel.keylist.Count && i < 15; i++)
                 {
-                    (i < 7 ? array2 : array3)[i < 7 ? i + 2 : i - 6] = (byte)Model.ArryKeyModel.keylist[i].PressModel;
+                    (i < 7 ? pressReport2 : pressReport3)[i < 7 ? i + 2 : i - 6] = (byte)Model.ArryKeyModel.keylist[i].PressModel;
                 }
                 // Each key is first normalised by checkText, whose return value is not used, and
                 // then written. The first failed write stops the loop, so later keys are not sent,
-                // and flag2 tells whether every key was written.
+                // and allKeysWritten tells whether every key was written.
                 foreach (Model.KeyModel key in Model.ArryKeyModel.keylist)
                 {
                     checkText(key);
-                    string func_code = key.Func_code;
-                    int mouse_key = key.Mouse_key;
                     if (ADL.DeviceADL.WriteKeyValue(key))
                     {
-                        flag = true;
+                        written = true;
                     }
                     else
                     {
-                        flag = false;
+                        written = false;
                         break;
                     }
 
-                    num++;
+                    writtenCount++;
                 }
-                flag2 = num == Model.ArryKeyModel.keylist.Count;
+                allKeysWritten = writtenCount == Model.ArryKeyModel.keylist.Count;
 
                 backgroundWorker2.ReportProgress(70);
                 // NUL characters are stripped before parsing, because DeviceVs can hold padding
                 // that would otherwise reach the version parser.
                 if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) > 3.4)
                 {
-                    flag = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, array, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
+                    written = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, pressReport1, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
                     Thread.Sleep(200);
-                    flag = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, array2, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
+                    written = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, pressReport2, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
                     // The third report is only sent when there are more than 8 keys. Each report
                     // is separated by a 200 ms pause.
                     if (Model.ArryKeyModel.keylist.Count > 8)
                     {
                         Thread.Sleep(200);
-                        flag = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, array3, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
+                        written = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, pressReport3, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
                     }
                 }
 
@@ -115,7 +112,7 @@ namespace USBHandleKeyBoard_14
                 // its result here, and on success reads the mapping back.
                 if (!ADL.DeviceADL.DeviceVs.Contains("FS2016BT1") && !ADL.DeviceADL.DeviceVs.Contains("FS2016BT2"))
                 {
-                    if (flag & flag2)
+                    if (written & allKeysWritten)
                     {
                         showFlag = true;
                         backgroundWorker2.ReportProgress(100);
@@ -185,7 +182,7 @@ namespace USBHandleKeyBoard_14
                         }));
                     }
                 }
-                else if (flag & flag2)
+                else if (written & allKeysWritten)
                 {
                     backgroundWorker2.ReportProgress(100);
                     showFlag = true;
@@ -212,13 +209,13 @@ namespace USBHandleKeyBoard_14
                     if (ADL.DeviceADL.DeviceVs.Contains("FS2016BT1"))
                     {
                         byte[] bb = new byte[(int)Model.PublicValue.dwBytesToRead];
-                        bool flag3 = USBHandleKeyBoard.EvleNoUSB.ReadUSB(Model.PublicValue.p, bb, 11U, ref Model.PublicValue.lpNumberOfBytesRead);
+                        USBHandleKeyBoard.EvleNoUSB.ReadUSB(Model.PublicValue.p, bb, 11U, ref Model.PublicValue.lpNumberOfBytesRead);
                         if (PubMethod.GetVersionNumber(ADL.DeviceADL.DeviceVs.Replace("\0", "")) >= 1.3)
                         {
                             byte[] bb2 = new byte[(int)Model.PublicValue.dwBytesToRead];
-                            flag3 = USBHandleKeyBoard.EvleNoUSB.ReadUSB(Model.PublicValue.p, bb2, 11U, ref Model.PublicValue.lpNumberOfBytesRead);
+                            USBHandleKeyBoard.EvleNoUSB.ReadUSB(Model.PublicValue.p, bb2, 11U, ref Model.PublicValue.lpNumberOfBytesRead);
                             byte[] bb3 = new byte[(int)Model.PublicValue.dwBytesToRead];
-                            flag3 = USBHandleKeyBoard.EvleNoUSB.ReadUSB(Model.PublicValue.p, bb3, 11U, ref Model.PublicValue.lpNumberOfBytesRead);
+                            USBHandleKeyBoard.EvleNoUSB.ReadUSB(Model.PublicValue.p, bb3, 11U, ref Model.PublicValue.lpNumberOfBytesRead);
                         }
                     }
 
@@ -252,7 +249,7 @@ namespace USBHandleKeyBoard_14
                                     fillFootSwitch2();
                                     break;
                                 case 3:
-                                    if (Model.PublicValue.FStype == 1)
+                                    if (Model.PublicValue.FStype == Model.dicType.FSDouble)
                                     {
                                         Invoke(new EventHandler(delegate (object a, EventArgs d)
                                         {
@@ -263,7 +260,6 @@ namespace USBHandleKeyBoard_14
                                                 button18.Tag = key15;
                                             }
 
-                                            bool flag4 = ADL.DeviceADL.DeviceVs.Contains("FS2016BT1");
                                             // The single-key view only applies when the list holds
                                             // exactly three entries; entry 1 is the one shown in
                                             // key15.
@@ -283,7 +279,7 @@ namespace USBHandleKeyBoard_14
                                         }));
                                     }
 
-                                    if (Model.PublicValue.FStype == 2)
+                                    if (Model.PublicValue.FStype == Model.dicType.FSDoubleBT)
                                     {
                                         key6.Visible = true;
                                         key13.Visible = true;
@@ -302,7 +298,7 @@ namespace USBHandleKeyBoard_14
                                         fillFS2016BT2();
                                     }
 
-                                    if (Model.PublicValue.FStype == 3)
+                                    if (Model.PublicValue.FStype == Model.dicType.FSTribleBT)
                                     {
                                         key6.Visible = true;
                                         key15.Visible = true;
@@ -321,7 +317,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     break;
                                 case 5:
-                                    if (Model.PublicValue.FStype == 1001)
+                                    if (Model.PublicValue.FStype == Model.dicType.USBD11)
                                     {
                                         key6.Visible = true;
                                         key15.Visible = true;
@@ -566,15 +562,15 @@ namespace USBHandleKeyBoard_14
                 ManageChecked(keyModel);
                 // Empty spin-box text counts as 0. Any other text must parse as an integer, or
                 // int.Parse throws.
-                int num = int.Parse(string.IsNullOrEmpty(numericUpDown1.Text) ? "0" : numericUpDown1.Text);
-                int num2 = int.Parse(string.IsNullOrEmpty(numericUpDown2.Text) ? "0" : numericUpDown2.Text);
-                int num3 = int.Parse(string.IsNullOrEmpty(numericUpDown3.Text) ? "0" : numericUpDown3.Text);
+                int mouseX = int.Parse(string.IsNullOrEmpty(numericUpDown1.Text) ? "0" : numericUpDown1.Text);
+                int mouseY = int.Parse(string.IsNullOrEmpty(numericUpDown2.Text) ? "0" : numericUpDown2.Text);
+                int wheel = int.Parse(string.IsNullOrEmpty(numericUpDown3.Text) ? "0" : numericUpDown3.Text);
 
-                keyModel.Mouse_x = num;
-                keyModel.Mouse_y = num2;
-                keyModel.Wheel = num3;
+                keyModel.Mouse_x = mouseX;
+                keyModel.Mouse_y = mouseY;
+                keyModel.Wheel = wheel;
                 // Shown text for a move, e.g. 10, -5 and 0 give "X:10 Y:-5 W:0".
-                keyModel.Keychangtext = "X:" + num + " Y:" + num2 + " W:" + num3;
+                keyModel.Keychangtext = "X:" + mouseX + " Y:" + mouseY + " W:" + wheel;
                 tb.Text = keyModel.Keychangtext;
                 // Combin 5 makes checkText keep the move fields as they are when saving.
                 keyModel.Combin = 5;
@@ -928,8 +924,7 @@ namespace USBHandleKeyBoard_14
 
         public string Change_Text()
         {
-            string text = label11.Text;
-            return text;
+            return label11.Text;
         }
     }
 }
