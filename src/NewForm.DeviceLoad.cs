@@ -602,7 +602,7 @@ namespace USBHandleKeyBoard_14
                 else //没有找到设备
                 {
                     tabControl2.SelectedIndex = 2;
-                    resetBottomButtonLocation();
+                    hideBluetoothButton();
                     label29.Visible = false;
                     label30.Visible = false;
                     label31.Visible = false;
@@ -888,7 +888,7 @@ namespace USBHandleKeyBoard_14
                         decimal t = decimal.Parse(strKeyPairTime);
                         pictureBox30.Visible = true;
                         button18.Location = new Point(475,450);
-                        changeBlueBottom();
+                        showBluetoothButton();
                         isWrongBt = false;
                     }
                     
@@ -896,7 +896,7 @@ namespace USBHandleKeyBoard_14
                 else {
                     button18.Location = new Point(473, 461);
                     pictureBox30.Visible = false;
-                    resetBottomButtonLocation();
+                    hideBluetoothButton();
                 }
                 if (DeviceADL.DeviceVs.Contains("2MOS2")) { //mos2 是有线
                     pictureBox30.Visible = true;

@@ -16,16 +16,16 @@ namespace USBHandleKeyBoard_14
         void key_MouseMove(object sender, MouseEventArgs e)
         {
 
-            TextBox tb = sender as TextBox;
+            TextBox box = sender as TextBox;
 
-            string keys = getKey(tb.Text);
-            // isMouseKey lets the tooltip be set once per hover instead of on every mouse move.
+            string keys = getKey(box.Text);
+            // showKeyTip lets the tooltip be set once per hover instead of on every mouse move.
             // MouseLeave re-arms it. Text with no key leaves the flag set.
-            if (!string.IsNullOrEmpty(keys)&&isMouseKey==true)
+            if (!string.IsNullOrEmpty(keys)&&showKeyTip==true)
             {
-                isMouseKey = false;
+                showKeyTip = false;
                 toolTip1.RemoveAll();
-                toolTip1.SetToolTip(tb, keys);
+                toolTip1.SetToolTip(box, keys);
             }
            
         }
@@ -33,7 +33,7 @@ namespace USBHandleKeyBoard_14
         void key_MouseLeave (object sender, EventArgs e)
         {
             // Re-arms the tooltip for the next hover.
-            isMouseKey = true;
+            showKeyTip = true;
 
         }
         void rdwuchong_Click(object sender, EventArgs e)
@@ -54,50 +54,48 @@ namespace USBHandleKeyBoard_14
             }
         }
 
-        bool initTestDeivce(int Count, string[] strs)
+        bool initTestDevice(int Count, string[] strs)
         {
             ArryKeyModel.keylist.Clear();
             AddKeyModels(strs);  //将数据先存储到集合中再发送
 
-            bool flag = true;
-            // With no open device handle nothing is written and flag stays true, so the caller
+            bool allWritten = true;
+            // With no open device handle nothing is written and allWritten stays true, so the caller
             // sees success without any write.
             if (PublicValue.p.ToInt32() != -1)
             {
                 Thread.Sleep(300);
                 foreach (var kdl in ArryKeyModel.keylist)
                 {
-                    string value=kdl.Func_code;
-                    int key = kdl.Mouse_key;
                     // Writing stops at the first key that fails. Keys already written stay on the
                     // device, so a false result can leave it partly rewritten.
                     if (!DeviceADL.WriteKeyValue(kdl))
                     {
-                        flag = false;
+                        allWritten = false;
                         break;
                     }
                 }
             }
 
-            return flag;
+            return allWritten;
 
 
         }
-        bool initTest5keyDeivce(int Count, byte[] strs)
+        bool initTest5keyDevice(int Count, byte[] keyCodes)
         {
             ArryKeyModel.keylist.Clear();
           
             //将这几个键先存储到集合中再发送
             for (int i = 0; i < Count; i++)
             {
-                byte keyb = KeyCodeConvertUSBCode.KeyConvert(strs[i]);
+                byte keyb = KeyCodeConvertUSBCode.KeyConvert(keyCodes[i]);
                 KeyModel kdl = new KeyModel();
                 kdl.Key_byte = keyb;
            
                 // These entries are written with Combin 1 and long press on. Keyvalue is set to
                 // the converted key text.
                 kdl.Combin = 1;
-                kdl.Key_code = strs[i].ToString();
+                kdl.Key_code = keyCodes[i].ToString();
                 kdl.Keychangtext = KeyCodeConvertUSBCode.KeyString(keyb);
                 // Key numbers are 1-based: the first entry of strs goes to key 1.
                 kdl.KeyNumber = i + 1;
@@ -107,23 +105,21 @@ namespace USBHandleKeyBoard_14
                 ArryKeyModel.keylist.Add(kdl);
             }
 
-            bool flag = true;
+            bool allWritten = true;
             if (PublicValue.p.ToInt32() != -1)
             {
                 Thread.Sleep(300);
                 foreach (var kdl in ArryKeyModel.keylist)
                 {
-                    string value = kdl.Func_code;
-                    int key = kdl.Mouse_key;
                     if (!DeviceADL.WriteKeyValue(kdl))
                     {
-                        flag = false;
+                        allWritten = false;
                         break;
                     }
                 }
             }
 
-            return flag;
+            return allWritten;
 
         }
         void sendTestOrder()
@@ -163,9 +159,9 @@ namespace USBHandleKeyBoard_14
             // The test has two write phases. The first writes initValues and reads them back to
             // check them. The second writes feedBackValues (or the 5-key codes) in their place,
             // and only runs if the read-back matched.
-            bool flag = initTestDeivce(Count, initValues);
+            bool initWritten = initTestDevice(Count, initValues);
 
-            if (flag)
+            if (initWritten)
             {
               
                 try
@@ -200,31 +196,29 @@ namespace USBHandleKeyBoard_14
 
 
                 string first = initValues[0];
-                string tow = initValues[1];
+                string second = initValues[1];
                 string third = initValues[2];
 
-                if (first.Equals(keyValue1) && tow.Equals(keyValue2) && third.Equals(keyValue3))
+                if (first.Equals(keyValue1) && second.Equals(keyValue2) && third.Equals(keyValue3))
                 {
                     //有五个就发送5键数据，没有就发通用数据
-                    bool flag2 = false;//反初始化
+                    bool feedBackWritten = false;//反初始化
                  
                     if (DeviceADL.DeviceVs.Contains("USB5Key"))
                     {
-                        flag2 = initTest5keyDeivce(Count, feedBackValue5key);
+                        feedBackWritten = initTest5keyDevice(Count, feedBackValue5key);
                     }
                     else
                     {
-                        flag2 = initTestDeivce(Count, feedBackValues);
+                        feedBackWritten = initTestDevice(Count, feedBackValues);
                     }
-                    if (flag2)
+                    if (feedBackWritten)
                     {
-                        bool flag1 = false;
                         // Only these devices get the extra initBT step after the second write. For
                         // all others the test ends once the second write succeeds.
                         if (DeviceADL.DeviceVs.Contains("FS2016BT1")||DeviceADL.DeviceVs.Contains("FS2016BT2") || DeviceADL.DeviceVs.Contains("2MOS2"))
                         {
-                            flag1 = DeviceADL.initBT();//恢复出厂设置
-                            if (flag1)
+                            if (DeviceADL.initBT())//恢复出厂设置
                             {
                                 testTip.ForeColor = Color.Green;
                                 switch (Settings.Default.Language)
@@ -330,8 +324,8 @@ namespace USBHandleKeyBoard_14
             if (e.Button == MouseButtons.Left)
             {
                 Button bt = sender as Button;
-                TextBox tb = bt.Tag as TextBox;
-                tb.Focus();
+                TextBox keyBox = bt.Tag as TextBox;
+                keyBox.Focus();
 
                 // The menu opens below the button. Its position is the form location plus the
                 // button location, plus 81 pixels down.
@@ -590,8 +584,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         void CleanChecked(KeyModel model)
         {
-            TabControl tc = (TabControl)this.tabControl1;
-            int index = tc.SelectedIndex;
+            int index = this.tabControl1.SelectedIndex;
             switch (index)
             {
                 case 0:
@@ -664,8 +657,7 @@ namespace USBHandleKeyBoard_14
         }
         void DealCombin(KeyModel model)
         {
-            TabControl tc = (TabControl)this.tabControl1;
-            int index = tc.SelectedIndex;
+            int index = this.tabControl1.SelectedIndex;
             // Tab index maps to Combin: 0→3, 1→2, 2→4, 3→7, 4→8. The mouse tab is the only one
             // that keeps Mouse_key. The string tab also clears Islongpress.
             switch (index)
@@ -694,7 +686,7 @@ namespace USBHandleKeyBoard_14
         }
        void ManageChecked(KeyModel model)
         {
-            int index = ((TabControl)this.tabControl1).SelectedIndex;
+            int index = this.tabControl1.SelectedIndex;
             // Clears the other tabs and resets the model only when the key's Combin differs from
             // the selected tab's. Reselecting the tab the key already uses keeps its settings.
             if (model.Combin != GetCombin(index))
@@ -771,7 +763,7 @@ namespace USBHandleKeyBoard_14
                 if (MessageBox.Show(str, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // The device is switched into boot mode before the firmware download starts.
-                    bool ok = DeviceADL.intoBoot();
+                    DeviceADL.intoBoot();
                     DownloadFile(PubMethod.newFirmware);
                 }
             }
@@ -802,22 +794,22 @@ namespace USBHandleKeyBoard_14
 
         void ShowErrorMessage(int value, int sen2, int sen3, int type)
         {
-            // flag is true only if every key's sensitivity was written. An empty keylist leaves it
+            // allWritten is true only if every key's sensitivity was written. An empty keylist leaves it
             // false and shows the failure message.
-            bool flag = false;
+            bool allWritten = false;
             foreach (var km in ArryKeyModel.keylist)
             {
                 if (DeviceADL.setSensitivity(km))
                 {
-                    flag = true;
+                    allWritten = true;
                 }
                 else
                 {
-                    flag = false;
+                    allWritten = false;
                     break;
                 }
             }
-            if (flag)
+            if (allWritten)
             {
 
                 showFlag = true;
@@ -880,11 +872,11 @@ namespace USBHandleKeyBoard_14
                     break;
             }
         }
-        public void changeBlueBottom()
+        public void showBluetoothButton()
         {
             button35.Visible = true;
         }
-        public void resetBottomButtonLocation()
+        public void hideBluetoothButton()
         {
             button35.Visible = false;
         }
@@ -892,7 +884,6 @@ namespace USBHandleKeyBoard_14
         {
             KeyModel keymodel = tb == null ? null : (KeyModel)tb.Tag;
             CheckBox cb = (CheckBox)sender;
-            bool flag = false;
             if (tb != null && keymodel != null)
             {
                 if (cb.Checked)
@@ -934,11 +925,11 @@ namespace USBHandleKeyBoard_14
                         // modifier with this key and keeping the modifiers. For example, "Ctrl+a"
                         // with tag "F1" becomes "Ctrl+F1". A lone modifier such as "Ctrl" is left
                         // as it is.
-                        string conbinValue = cb.Tag.ToString();
+                        string keyText = cb.Tag.ToString();
                         string oldValue = keymodel.Keychangtext;
                         if (string.IsNullOrEmpty(oldValue))
                         {
-                            keymodel.Keychangtext = conbinValue;
+                            keymodel.Keychangtext = keyText;
                         }
                         else  //不是空就继续添加
                         {
@@ -955,7 +946,7 @@ namespace USBHandleKeyBoard_14
                                     }
                                     else
                                     {
-                                        s_list[i] = conbinValue;
+                                        s_list[i] = keyText;
                                     }
                                 }
                                 oldValue = string.Join("+", s_list);
@@ -968,15 +959,15 @@ namespace USBHandleKeyBoard_14
                                 }
                                 else
                                 {
-                                    oldValue = oldValue.Replace(oldValue, conbinValue);
+                                    oldValue = oldValue.Replace(oldValue, keyText);
                                 }
                             }
 
                             keymodel.Keychangtext = oldValue;
 
                         }
-                        keymodel.Key_code = conbinValue;
-                        keymodel.Key_byte = KeyCodeConvertUSBCode.GetSpecial(conbinValue);
+                        keymodel.Key_code = keyText;
+                        keymodel.Key_byte = KeyCodeConvertUSBCode.GetSpecial(keyText);
                         tb.Text = keymodel.Keychangtext;
                         tb.Tag = keymodel;
                     }
@@ -1112,7 +1103,7 @@ namespace USBHandleKeyBoard_14
         Convert.ToByte("00", 16), Convert.ToByte("00", 16) };
             // Byte 2 is overwritten here, so the value written in the initializer above is never
             // sent.
-            intoBTCon[0x02] = (byte)0xA0;
+            intoBTCon[0x02] = 0xA0;
             byte[] DataT = new byte[PublicValue.dwBytesToRead];
 
             bool flg = EvleNoUSB.WriteUSB(PublicValue.p, intoBTCon, PublicValue.dwBytesToWrite, ref PublicValue.lpNumberOfBytesWritten);
@@ -1133,7 +1124,7 @@ namespace USBHandleKeyBoard_14
             // at least 3 bytes, so dwBytesToRead must be at least 3.
             byte y = DataT[2];
             byte z = DataT[1];
-            if (y == (byte)0x55 && z == (byte)0xA0)
+            if (y == 0x55 && z == 0xA0)
             {
                 return true;
             }

@@ -11,7 +11,7 @@ using USBHandleKeyBoard_14.Properties;
 namespace USBHandleKeyBoard_14
 {
     /// <summary>
-    /// 其他文件调用、但没有写出来的窗体成员
+    /// 窗体的辅助成员：多语言提示、按键模型生成、固件下载与升级、最大化
     /// </summary>
     public partial class NewForm : CCSkinMain
     {

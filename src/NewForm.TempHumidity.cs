@@ -141,18 +141,17 @@ namespace USBHandleKeyBoard_14
 
         private void FormOperate_Tick(object sender, EventArgs e)
         {
-            string a = "";
+            string reply = "";
             try
             {
-                bool flag = this.Visible;
                 // A minimized or hidden window is reported as "0", otherwise "1".
-                if (this.WindowState == FormWindowState.Minimized || flag == false)
+                if (this.WindowState == FormWindowState.Minimized || !this.Visible)
                 {
-                    a = this._client.openMainWindows("0");
+                    reply = this._client.openMainWindows("0");
                 }
                 else
                 {
-                    a = this._client.openMainWindows("1");
+                    reply = this._client.openMainWindows("1");
                 }
             }
             catch (Exception ex)
@@ -162,12 +161,12 @@ namespace USBHandleKeyBoard_14
             }
 
             // If the service call threw, this is still empty and the window is not restored.
-            if (a.Equals("1"))
+            if (reply.Equals("1"))
             {
                 this.Visible = true;
                 this.WindowState = FormWindowState.Normal;
             }
-            Console.WriteLine(a);
+            Console.WriteLine(reply);
             Console.WriteLine(this.WindowState.ToString());
         }
 
@@ -183,9 +182,7 @@ namespace USBHandleKeyBoard_14
         private void pictureBox44_Click(object sender, EventArgs e)
         {
            
-            int set1 = Settings.Default.unit;
-            int set2 = Settings.Default.IsClose;
-            settingForm settingfrm = new settingForm(changeSetting,set1,set2);
+            settingForm settingfrm = new settingForm(changeSetting, Settings.Default.unit, Settings.Default.IsClose);
             settingfrm.ShowDialog();
             settingfrm.Dispose();
         }
@@ -211,14 +208,14 @@ namespace USBHandleKeyBoard_14
 
         private void UnitOperate_Tick(object sender, EventArgs e)
         {
-            string s = "";
+            string reply = "";
             try
             {
-                s = this._client.switchTempUnit("0");
+                reply = this._client.switchTempUnit("0");
 
                 // The query reply "0" means Celsius, and any other reply means Fahrenheit. If the
                 // call throws, the unit stays as it was.
-                if (s.Equals("0"))
+                if (reply.Equals("0"))
                 {
                     Settings.Default.unit = 0;
                     sheshiduredio.Checked = true;

@@ -103,7 +103,7 @@ namespace USBHandleKeyBoard_14
         /// </summary>
         Dictionary<string, string> shortDic = new Dictionary<string, string>();
 
-        bool isMouseKey = true; //是否显示鼠标键盘页面
+        bool showKeyTip = true; //本次悬停是否还要设置按键提示
 
         string oldTxt = string.Empty; //读取键盘按键前记录之前的文本
 
