@@ -75,7 +75,7 @@ namespace USBHandleKeyBoard_14
             {
                 pairEN.Checked = DeviceADL.isKeyPairEn;
             }
-            if (DeviceADL.isBuleFlash())
+            if (DeviceADL.readBlueFlash())
             {
                 blueFlash.Checked = DeviceADL.isBlueFlash;
             }
@@ -87,7 +87,7 @@ namespace USBHandleKeyBoard_14
             // 每项都写，任一失败就提示失败
             bool ok = DeviceADL.SetKeyPairTime((byte)pairTime.Value);
             ok &= DeviceADL.setKeyPairEN(pairEN.Checked ? 1 : 0);
-            ok &= DeviceADL.setBlueFlah(blueFlash.Checked ? 1 : 0);
+            ok &= DeviceADL.setBlueFlash(blueFlash.Checked ? 1 : 0);
             ok &= DeviceADL.setDeviceMode(endurance.Checked ? 1 : 0);
             resultLbl.Text = ok ? T("保存成功", "Saved", "保存しました") : T("保存失败", "Save failed", "保存に失敗しました");
         }

@@ -32,7 +32,7 @@ namespace USBHandleKeyBoard_14.ADL
             readbytes1[7] = Convert.ToByte("00", 16);
             readbytes1[8] = Convert.ToByte("00", 16);
 
-            int erroCount = 0;
+            int errorCount = 0;
             for (int i = 0; i < count; i++)
             {
                 if (notSaveDic.ContainsKey(i + 1))
@@ -76,10 +76,10 @@ namespace USBHandleKeyBoard_14.ADL
                                 notSaveDic.Clear();
                                 return false;
                             }
-                            if (erroCount < 3)
+                            if (errorCount < 3)
                             {
                                 i--;
-                                erroCount++;
+                                errorCount++;
                                 continue;
                             }
                             switch (Properties.Settings.Default.Language)
@@ -102,8 +102,7 @@ namespace USBHandleKeyBoard_14.ADL
                         }
                         removeEcho(readKeybytes);
                     }
-                    byte commandByte = readKeybytes[1];
-                    if (commandByte == 0xFF)
+                    if (readKeybytes[1] == 0xFF)
                     {
                         Model.PublicValue.iserror = true;
                         switch (Properties.Settings.Default.Language)
@@ -159,7 +158,7 @@ namespace USBHandleKeyBoard_14.ADL
         ///除去回响
         public static bool removeEcho(byte[] readbyte)
         {
-            bool returnByte = true;
+            bool noEcho = true;
             while (readbyte[1] == 0x81 && (readbyte[2] == 0x55 || readbyte[2] == 0xCC))
             {
                 if (readbyte[1] == 0x81 && readbyte[2] == 0xCC)
@@ -174,10 +173,10 @@ namespace USBHandleKeyBoard_14.ADL
                             readbyte,  // 数据缓冲区
                              11,  //要读入的字节数
                             ref Model.PublicValue.lpNumberOfBytesRead);
-                returnByte = false;
+                noEcho = false;
             }
 
-            return returnByte;
+            return noEcho;
         }
 
         ///刷新键值
@@ -207,24 +206,24 @@ namespace USBHandleKeyBoard_14.ADL
         {
             try
             {
-                ///键值没发生变化不刷新
+                //键值没发生变化不刷新
                 if (key.Keyvalue.Equals(key.Keychangtext) && !key.IsPatternChange)
                 {
                     notSaveDic.Add(key.KeyNumber, key);
                     return true;
                 }
                 ArrayList command = GetCommandByte(key);
-                bool returnByte = false;
-                Console.WriteLine(Convert.ToString("发送命令：" + BitConverter.ToString((byte[])command[0]).Replace("-", " ")));
+                bool isWrite = false;
+                Console.WriteLine("发送命令：" + BitConverter.ToString((byte[])command[0]).Replace("-", " "));
                 for (int i = 1; i < command.Count; i++)
                 {
-                    Console.WriteLine(Convert.ToString("发送数据：" + BitConverter.ToString((byte[])command[i]).Replace("-", " ")));
+                    Console.WriteLine("发送数据：" + BitConverter.ToString((byte[])command[i]).Replace("-", " "));
                 }
 
-                Tool.WriteLine(Convert.ToString("发送命令：" + BitConverter.ToString((byte[])command[0]).Replace("-", " ")));
+                Tool.WriteLine("发送命令：" + BitConverter.ToString((byte[])command[0]).Replace("-", " "));
                 for (int i = 1; i < command.Count; i++)
                 {
-                    Tool.WriteLine(Convert.ToString("发送数据：" + BitConverter.ToString((byte[])command[i]).Replace("-", " ")));
+                    Tool.WriteLine("发送数据：" + BitConverter.ToString((byte[])command[i]).Replace("-", " "));
 
                 }
                 Tool.WriteLine();
@@ -235,11 +234,10 @@ namespace USBHandleKeyBoard_14.ADL
                 {
                     foreach (byte[] bytes in command)
                     {
-                        bool returnByte2 = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p,  //读入文件的句柄
+                        isWrite = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p,  //写入文件的句柄
                             bytes,   // 数据缓冲区
-                            Model.PublicValue.dwBytesToWrite,  //要读入的字节数
+                            Model.PublicValue.dwBytesToWrite,  //要写入的字节数
                             ref Model.PublicValue.lpNumberOfBytesWritten);
-                        returnByte = returnByte2;
                     }
 
                     byte[] readbytes = new byte[Model.PublicValue.dwBytesToRead];
@@ -257,12 +255,12 @@ namespace USBHandleKeyBoard_14.ADL
                             return false;
                         }
                         Console.WriteLine();
-                        return returnByte;
+                        return isWrite;
 
                     }
                 }
 
-                return returnByte;
+                return isWrite;
 
             }
             catch (Exception ex)
@@ -278,11 +276,10 @@ namespace USBHandleKeyBoard_14.ADL
         {
             try
             {
-                bool returnbyte = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p,  //读入文件的句柄
+                return USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p,  //写入文件的句柄
                            ord,   // 数据缓冲区
-                           Model.PublicValue.dwBytesToWrite,  //要读入的字节数
+                           Model.PublicValue.dwBytesToWrite,  //要写入的字节数
                            ref Model.PublicValue.lpNumberOfBytesWritten);
-                return returnbyte;
             }
             catch (Exception) { return false; }
         }
@@ -441,7 +438,7 @@ namespace USBHandleKeyBoard_14.ADL
                             {
                                 ReadCommand2[4] = Convert.ToByte(key.SuoDingTime % 256);
                                 int suoding = (int)key.SuoDingTime;
-                                ReadCommand2[5] = Convert.ToByte(Math.Floor(suoding / (float)256));
+                                ReadCommand2[5] = Convert.ToByte(Math.Floor(suoding / 256f));
                             }
                         }
 
@@ -479,13 +476,13 @@ namespace USBHandleKeyBoard_14.ADL
                             }
                             func += funcvalue;
                         }
-                        ReadCommand2[3] = Convert.ToByte(func.ToString());
-                        int timesuoding = 0;
+                        ReadCommand2[3] = Convert.ToByte(func);
+                        int codeIndex = 0;
                         //锁定的键码只有 [6..8] 三个位置
-                        while (timesuoding < (codeList.Count > 3 ? 3 : codeList.Count))
+                        while (codeIndex < (codeList.Count > 3 ? 3 : codeList.Count))
                         {
-                            ReadCommand2[6 + timesuoding] = codeList[timesuoding];
-                            timesuoding++;
+                            ReadCommand2[6 + codeIndex] = codeList[codeIndex];
+                            codeIndex++;
                         }
                     }
                     else if (key.Iswuchong)
@@ -527,12 +524,12 @@ namespace USBHandleKeyBoard_14.ADL
                             }
                             func += funcvalue;
                         }
-                        ReadCommand2[3] = Convert.ToByte(func.ToString());
-                        int timesuoding = 0;
-                        while (timesuoding < (codeList.Count > 5 ? 5 : codeList.Count))
+                        ReadCommand2[3] = Convert.ToByte(func);
+                        int codeIndex = 0;
+                        while (codeIndex < (codeList.Count > 5 ? 5 : codeList.Count))
                         {
-                            ReadCommand2[4 + timesuoding] = codeList[timesuoding];
-                            timesuoding++;
+                            ReadCommand2[4 + codeIndex] = codeList[codeIndex];
+                            codeIndex++;
                         }
                     }
                     else
@@ -601,7 +598,7 @@ namespace USBHandleKeyBoard_14.ADL
                                 func += funcvalue;
                             }
 
-                            ReadCommand2[3] = Convert.ToByte(func.ToString());
+                            ReadCommand2[3] = Convert.ToByte(func);
                         }
                         else
                         {
@@ -673,8 +670,8 @@ namespace USBHandleKeyBoard_14.ADL
                 }
                 if (key.Combin == 4)
                 {
-                    char[] chararry = key.Keystring.Trim().ToCharArray();
-                    int strlength = chararry.Length;
+                    char[] chararray = key.Keystring.Trim().ToCharArray();
+                    int strlength = chararray.Length;
                     int isAdd = 0;
                     if (key.keytest != 0)
                     {
@@ -685,8 +682,8 @@ namespace USBHandleKeyBoard_14.ADL
                         isAdd = 0;
                     }
                     int bytelength = strlength + isAdd + 2;
-                    ReadCommand1[3] = Convert.ToByte(bytelength.ToString());
-                    ReadCommand2[1] = Convert.ToByte(bytelength.ToString());
+                    ReadCommand1[3] = Convert.ToByte(bytelength);
+                    ReadCommand2[1] = Convert.ToByte(bytelength);
                     if (key.Islongpress)
                     {
                         ReadCommand2[2] = 0x06;
@@ -697,7 +694,7 @@ namespace USBHandleKeyBoard_14.ADL
                     }
 
                     arraylist.Add(ReadCommand1);
-                    int strlen = key.keytest == 0 ? chararry.Length : chararry.Length + 1;
+                    int strlen = key.keytest == 0 ? chararray.Length : chararray.Length + 1;
                     if (strlen < 6)
                     {
                         int writeKeyRow2 = 3;
@@ -709,8 +706,7 @@ namespace USBHandleKeyBoard_14.ADL
                             }
                             else
                             {
-                                bool asc = char.IsLower(chararry[j]);
-                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.RetrunByte(chararry[j]);
+                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.RetrunByte(chararray[j]);
                                 writeKeyRow2++;
                             }
                         }
@@ -728,8 +724,7 @@ namespace USBHandleKeyBoard_14.ADL
                             }
                             else
                             {
-                                bool asc = char.IsLower(chararry[j]);
-                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.RetrunByte(chararry[j]);
+                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.RetrunByte(chararray[j]);
                                 writeKeyRow2++;
                             }
                         }
@@ -756,7 +751,7 @@ namespace USBHandleKeyBoard_14.ADL
                                     readbyte7[j + 1] = 40;
                                     break;
                                 }
-                                readbyte7[j + 1] = KeyCodeConvertUSBCode.RetrunByte(chararry[keyrow]);
+                                readbyte7[j + 1] = KeyCodeConvertUSBCode.RetrunByte(chararray[keyrow]);
                                 keyrow++;
                             }
                             arraylist.Add(readbyte7);
@@ -826,22 +821,22 @@ namespace USBHandleKeyBoard_14.ADL
                         }
                         if (key.Mouse_y != null)
                         {
-                            int x16 = (int)key.Mouse_y;
+                            int y16 = (int)key.Mouse_y;
 
-                            int x16L = x16 & 0x00ff;
-                            int x16H = (x16 & 0xFF00) >> 8;
+                            int y16L = y16 & 0x00ff;
+                            int y16H = (y16 & 0xFF00) >> 8;
 
-                            ReadCommand2[5] = Convert.ToByte(x16H);
-                            ReadCommand2[6] = Convert.ToByte(x16L);
+                            ReadCommand2[5] = Convert.ToByte(y16H);
+                            ReadCommand2[6] = Convert.ToByte(y16L);
                         }
                         //鼠标滚轮
                         if (key.Wheel != null)
                         {
-                            int x16 = (int)key.Wheel;
-                            int x16L = x16 & 0x00ff;
-                            int x16H = (x16 & 0xFF00) >> 8;
-                            ReadCommand2[7] = Convert.ToByte(x16H);
-                            ReadCommand2[8] = Convert.ToByte(x16L);
+                            int wheel16 = (int)key.Wheel;
+                            int wheel16L = wheel16 & 0x00ff;
+                            int wheel16H = (wheel16 & 0xFF00) >> 8;
+                            ReadCommand2[7] = Convert.ToByte(wheel16H);
+                            ReadCommand2[8] = Convert.ToByte(wheel16L);
                         }
                     }
 
@@ -866,9 +861,8 @@ namespace USBHandleKeyBoard_14.ADL
             ReadCommand2[7] = Convert.ToByte("00", 16);
             ReadCommand2[8] = Convert.ToByte("00", 16);
 
-            bool iswrite = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, ReadCommand2, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
+            USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, ReadCommand2, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
             System.Threading.Thread.Sleep(500);
-            byte[] readbyte10 = new byte[9];
         }
 
         ///读取型号和版本
@@ -894,16 +888,16 @@ namespace USBHandleKeyBoard_14.ADL
                 string vs = "";
                 if (iswrite)
                 {
-                    int count = 0;
+                    int readCount = 0;
                     while (true)
                     {
-                        if (count > 2)
+                        if (readCount > 2)
                         {
                             break;
                         }
 
                         byte[] readbyte10 = new byte[9];
-                        if (count > 0 && vs.Contains("\0\u0001?\0?\0\0\0\0"))
+                        if (readCount > 0 && vs.Contains("\0\u0001?\0?\0\0\0\0"))
                         {
                             vs = "";
                             break;
@@ -928,9 +922,8 @@ namespace USBHandleKeyBoard_14.ADL
                             Console.WriteLine(vs);
                             break;
                         }
-                        int index = s.IndexOf('F');
 
-                        count++;
+                        readCount++;
                     }
                 }
                 vs = vs.Replace("\0", "");
@@ -992,7 +985,7 @@ namespace USBHandleKeyBoard_14.ADL
                 }
                 else if (vs.Contains("USW6V"))
                 {
-                    ///增加USB脚踏鼠标
+                    //增加USB脚踏鼠标
                     count = 6;
                     isHK6II = 3;
                 }
@@ -1124,11 +1117,9 @@ namespace USBHandleKeyBoard_14.ADL
                 byte Sensitivity = readKeybytes[3];
                 try
                 {
-                    int j = keyNumber;
                     foreach (Model.KeyModel key in Model.ArryKeyModel.keylist)
                     {
-                        int keynum = key.KeyNumber;
-                        if (j == keynum)
+                        if (key.KeyNumber == keyNumber)
                         {
                             key.SensitivityValue = Sensitivity;
                         }
@@ -1148,14 +1139,13 @@ namespace USBHandleKeyBoard_14.ADL
             try
             {
                 ArrayList command = GetsensitivityByte(key);
-                bool flag = false;
+                bool isWrite = false;
                 foreach (byte[] bytes in command)
                 {
-                    bool iswrite = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, bytes, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
-                    flag = iswrite;
+                    isWrite = USBHandleKeyBoard.EvleNoUSB.WriteUSB(Model.PublicValue.p, bytes, Model.PublicValue.dwBytesToWrite, ref Model.PublicValue.lpNumberOfBytesWritten);
                     System.Threading.Thread.Sleep(200);
                 }
-                return flag;
+                return isWrite;
             }
             catch (System.Exception ex)
             {
@@ -1287,10 +1277,10 @@ namespace USBHandleKeyBoard_14.ADL
                 System.Threading.Thread.Sleep(500);
                 if (iswrite)
                 {
-                    int count = 0;
+                    int readCount = 0;
                     while (true)
                     {
-                        if (count > 2)
+                        if (readCount > 2)
                         {
                             break;
                         }
@@ -1312,7 +1302,7 @@ namespace USBHandleKeyBoard_14.ADL
                             {
                                 try
                                 {
-                                    double Vs = Convert.ToDouble(str);
+                                    Convert.ToDouble(str);
                                     if (index + 3 != s.Length)
                                     {
                                         vs = vs.Replace(s, "");
@@ -1332,7 +1322,7 @@ namespace USBHandleKeyBoard_14.ADL
                             break;
                         }
 
-                        count++;
+                        readCount++;
                     }
                 }
                 vs = vs.Replace("\0", "");
@@ -1346,7 +1336,7 @@ namespace USBHandleKeyBoard_14.ADL
         }
 
         ///读取蓝牙毫光设置
-        public static bool isBuleFlash()
+        public static bool readBlueFlash()
         {
             byte[] readbytes1 = new byte[9];
             readbytes1[0] = Convert.ToByte("00", 16);
@@ -1395,7 +1385,7 @@ namespace USBHandleKeyBoard_14.ADL
         }
 
         ///设置蓝牙毫光
-        public static bool setBlueFlah(int num)
+        public static bool setBlueFlash(int num)
         {
             byte[] readbytes1 = new byte[9];
             readbytes1[0] = Convert.ToByte("00", 16);
@@ -1587,10 +1577,9 @@ namespace USBHandleKeyBoard_14.ADL
                     MessageBox.Show("1");
                 }
             }
-            byte num = readKeybytes[2];
             if (readKeybytes[1] == 0xA2)
             {
-                if (num == 0xCC)
+                if (readKeybytes[2] == 0xCC)
                 {
                     return "-1";
                 }
@@ -1907,13 +1896,13 @@ namespace USBHandleKeyBoard_14.ADL
                   ref Model.PublicValue.lpNumberOfBytesRead);
             }
             Console.WriteLine("读出：" + BitConverter.ToString(readKeybytes).Replace("-", " "));
-            int year = Convert.ToInt32(readKeybytes[2].ToString(), 10) + 2000;
-            int mouth = Convert.ToInt32(readKeybytes[3].ToString(), 10);
-            int day = Convert.ToInt32(readKeybytes[4].ToString(), 10);
+            int year = readKeybytes[2] + 2000;
+            int month = readKeybytes[3];
+            int day = readKeybytes[4];
             DateTime birthday;
             try
             {
-                birthday = new DateTime(year, mouth, day);
+                birthday = new DateTime(year, month, day);
             }
             catch
             {
@@ -1927,7 +1916,7 @@ namespace USBHandleKeyBoard_14.ADL
         }
 
         ///写入生产日期
-        public static bool SetBirthday(string sendYear, string sendMouth, string sendDay)
+        public static bool SetBirthday(string sendYear, string sendMonth, string sendDay)
         {
             byte[] readbytes1 = new byte[9];
             readbytes1[0] = 0;
@@ -1947,14 +1936,14 @@ namespace USBHandleKeyBoard_14.ADL
             }
             System.Threading.Thread.Sleep(200);
             byte year = Convert.ToByte(sendYear, 10);
-            byte mouth = Convert.ToByte(sendMouth, 10);
+            byte month = Convert.ToByte(sendMonth, 10);
             byte day = Convert.ToByte(sendDay, 10);
 
             readbytes1 = new byte[9];
             readbytes1[0] = 0;
             readbytes1[1] = 4;
             readbytes1[2] = year;
-            readbytes1[3] = mouth;
+            readbytes1[3] = month;
             readbytes1[4] = day;
             readbytes1[5] = Convert.ToByte("00", 16);
             readbytes1[6] = Convert.ToByte("00", 16);
