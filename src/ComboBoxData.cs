@@ -1,6 +1,5 @@
 namespace USBHandleKeyBoard_14
 {
-    // SKELETON: signatures only.
     public class ComboBoxData
     {
         public ComboBoxData(string text, string value) { StrText = text; StrValue = value; }

@@ -416,7 +416,7 @@ namespace USBHandleKeyBoard_14
                 if (PublicValue.isopen)
                 {
                     ArryKeyModel.keylist.Clear();
-                    ReadVesion rv = DeviceADL.ReadVs;
+                    ReadVersion rv = DeviceADL.ReadVs;
                     IAsyncResult result = rv.BeginInvoke(null, null);
                     // The version read runs on a thread-pool thread through the delegate. After 3
                     // seconds without completion the load gives up, but the read itself keeps

@@ -159,9 +159,8 @@ namespace USBHandleKeyBoard_14
             // The test has two write phases. The first writes initValues and reads them back to
             // check them. The second writes feedBackValues (or the 5-key codes) in their place,
             // and only runs if the read-back matched.
-            bool initWritten = initTestDevice(Count, initValues);
 
-            if (initWritten)
+            if (initTestDevice(Count, initValues))
             {
               
                 try
@@ -1040,7 +1039,7 @@ namespace USBHandleKeyBoard_14
 
         private void button35_Click(object sender, EventArgs e)
         {
-            buletoothSet form = new buletoothSet();
+            bluetoothSet form = new bluetoothSet();
             form.ShowDialog();
 
         }
@@ -1106,8 +1105,7 @@ namespace USBHandleKeyBoard_14
             intoBTCon[0x02] = 0xA0;
             byte[] DataT = new byte[PublicValue.dwBytesToRead];
 
-            bool flg = EvleNoUSB.WriteUSB(PublicValue.p, intoBTCon, PublicValue.dwBytesToWrite, ref PublicValue.lpNumberOfBytesWritten);
-            if (flg)
+            if (EvleNoUSB.WriteUSB(PublicValue.p, intoBTCon, PublicValue.dwBytesToWrite, ref PublicValue.lpNumberOfBytesWritten))
             {
 
                 try

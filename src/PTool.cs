@@ -148,8 +148,7 @@ namespace USBHandleKeyBoard_14
 		[DebuggerStepThrough]
 		public void Pri()
 		{
-			bool show = this.isShow;
-			if (show)
+			if (this.isShow)
 			{
 				Console.Write(this.ShowMethod() + this.ShowSup() + this.ShowTime());
 			}
@@ -158,8 +157,7 @@ namespace USBHandleKeyBoard_14
 		[DebuggerStepThrough]
 		public void Pri(object obj)
 		{
-			bool show = this.isShow;
-			if (show)
+			if (this.isShow)
 			{
 				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime());
 			}
@@ -168,8 +166,7 @@ namespace USBHandleKeyBoard_14
 		[DebuggerStepThrough]
 		public void Pri(object obj, ConsoleColor consoleColor)
 		{
-			bool show = this.isShow;
-			if (show)
+			if (this.isShow)
 			{
 				Console.ForegroundColor = consoleColor;
 				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime());
@@ -180,8 +177,7 @@ namespace USBHandleKeyBoard_14
 		[DebuggerStepThrough]
 		public void PriL()
 		{
-			bool show = this.isShow;
-			if (show)
+			if (this.isShow)
 			{
 				Console.Write(this.ShowMethod() + this.ShowSup() + this.ShowTime());
 				Console.WriteLine();
@@ -191,8 +187,7 @@ namespace USBHandleKeyBoard_14
 		[DebuggerStepThrough]
 		public void PriL(object obj)
 		{
-			bool show = this.isShow;
-			if (show)
+			if (this.isShow)
 			{
 				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime());
 				Console.WriteLine();
@@ -202,8 +197,7 @@ namespace USBHandleKeyBoard_14
 		[DebuggerStepThrough]
 		public void PriL(object obj, ConsoleColor consoleColor)
 		{
-			bool show = this.isShow;
-			if (show)
+			if (this.isShow)
 			{
 				Console.ForegroundColor = consoleColor;
 				Console.Write(obj.ToString() + this.ShowMethod() + this.ShowSup() + this.ShowTime());
@@ -227,9 +221,8 @@ namespace USBHandleKeyBoard_14
 		/// </summary>
 		private string ShowTime()
 		{
-			bool flag = this.isShowTime;
 			string result;
-			if (flag)
+			if (this.isShowTime)
 			{
 				PTool.count++;
 				result = string.Concat(new object[]
@@ -263,9 +256,8 @@ namespace USBHandleKeyBoard_14
 		/// </summary>
 		private string ShowMethod()
 		{
-			bool flag = this.isShowMethod;
 			string result;
-			if (flag)
+			if (this.isShowMethod)
 			{
 				this.stack = new StackTrace();
 				result = PTool.divide + "位置:" + this.stack.GetFrame(2).GetMethod().ToString();
@@ -283,9 +275,8 @@ namespace USBHandleKeyBoard_14
 		/// </summary>
 		private string ShowSup()
 		{
-			bool flag = this.isShowSup;
 			string result;
-			if (flag)
+			if (this.isShowSup)
 			{
 				this.stack = new StackTrace();
 				result = PTool.divide + "调用:" + this.stack.GetFrame(3).GetMethod().ToString();

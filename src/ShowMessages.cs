@@ -1,7 +1,7 @@
 namespace USBHandleKeyBoard_14
 {
     /// <summary>
-    /// Handlers take ints by position, so the order of arguments matters.
+    /// settingForm's Save button: the three sensitivity slider values and the slider layout type.
     /// </summary>
     public delegate void ShowMessage(int sensity1,int sensity2,int sensity3,int type);
 

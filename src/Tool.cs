@@ -24,7 +24,7 @@ namespace USBHandleKeyBoard_14
 
 		private static string property = string.Empty;
 
-		private static object lastObject = null;
+		private static object lastHashCode = null;
 
 		private static Timer refreshTime = new Timer();
 
@@ -100,8 +100,7 @@ namespace USBHandleKeyBoard_14
 			Tool.lookTime = delay;
 			Tool.SetAllControl(form);
 			Tool.form = form;
-			bool flag = isRefresh;
-			if (flag)
+			if (isRefresh)
 			{
 				Tool.OpenRefresh();
 			}
@@ -141,11 +140,9 @@ namespace USBHandleKeyBoard_14
 		/// </summary>
 		private static void Time_Tick(object sender, EventArgs e)
 		{
-			bool flag = Tool.property.Trim().Equals("");
-			if (flag)
+			if (Tool.property.Trim().Equals(""))
 			{
-				bool flag2 = !Tool.isLookChild;
-				if (flag2)
+				if (!Tool.isLookChild)
 				{
 					Console.WriteLine("----------------开始汇报----------");
 					Tool.Detail(Tool.control);
@@ -169,21 +166,18 @@ namespace USBHandleKeyBoard_14
 			else
 			{
 				object hashCode = Tool.control.GetType().GetProperty(Tool.property).GetValue(Tool.control, null).GetHashCode();
-				bool flag3 = !hashCode.Equals(Tool.lastObject);
-				if (flag3)
+				if (!hashCode.Equals(Tool.lastHashCode))
 				{
 					// The first value seen only sets the baseline, and later differences print a
 					// change line.
-					bool flag4 = Tool.lastObject != null;
-					if (flag4)
+					if (Tool.lastHashCode != null)
 					{
 						Console.WriteLine(Tool.control.Name + "的" + Tool.property + "发生改变:");
 					}
-					Tool.lastObject = hashCode;
+					Tool.lastHashCode = hashCode;
 				}
 			}
-			bool flag5 = !Tool.isLoop;
-			if (flag5)
+			if (!Tool.isLoop)
 			{
 				Tool.timeLooker.Tick -= Tool.Time_Tick;
 				Tool.property = string.Empty;
@@ -201,8 +195,7 @@ namespace USBHandleKeyBoard_14
 			{
 				// Unnamed controls get no handlers, but their children are still walked.
 				// UserControl contents are skipped.
-				bool flag = control.Name.Trim() != "";
-				if (flag)
+				if (control.Name.Trim() != "")
 				{
 					// Removed first, so the re-scan every 5000 ms leaves one of each handler.
 					control.KeyDown -= Tool.SignKeyDown;
@@ -210,8 +203,7 @@ namespace USBHandleKeyBoard_14
 					control.MouseDown -= Tool.MouseSign;
 					control.MouseDown += Tool.MouseSign;
 				}
-				bool flag2 = !(control is UserControl) && control.Controls.Count > 0;
-				if (flag2)
+				if (!(control is UserControl) && control.Controls.Count > 0)
 				{
 					Tool.SetAllControl(control);
 				}
@@ -225,13 +217,11 @@ namespace USBHandleKeyBoard_14
 
 		private static void MouseSign(object sender, MouseEventArgs e)
 		{
-			bool flag = e.Button == MouseButtons.Right;
-			if (flag)
+			if (e.Button == MouseButtons.Right)
 			{
 				Tool.ShowDetail(sender as Control, Tool.lookTime);
 			}
-			bool flag2 = e.Button == MouseButtons.Middle;
-			if (flag2)
+			if (e.Button == MouseButtons.Middle)
 			{
 				Tool.ShowDetail(sender as Control, Tool.lookTime);
 				Tool.isLookChild = true;
@@ -240,8 +230,7 @@ namespace USBHandleKeyBoard_14
 
 		private static void SignKeyDown(object sender, KeyEventArgs e)
 		{
-			bool flag = e.KeyCode == Keys.F12;
-			if (flag)
+			if (e.KeyCode == Keys.F12)
 			{
 				Tool.ShowDetail(sender as Control, Tool.lookTime);
 			}

@@ -95,25 +95,23 @@ namespace USBHandleKeyBoard_14
 		/// Radio constructor: type selects the unit button and value selects the close button. It
 		/// does not set sm or the sensitivities.
 		/// </summary>
-		public settingForm(saveFormSetting _saveSetting, int _type, int _value)
+		public settingForm(saveFormSetting _saveSetting, int _unit, int _isClose)
 		{
 			this.InitializeComponent();
 			this.panel1.Visible = false;
 			this.saveSetting = _saveSetting;
-			this.type = _type;
-			this.value = _value;
+			this.type = _unit;
+			this.value = _isClose;
 		}
 
 		private void settingForm_Load(object sender, EventArgs e)
 		{
-			bool visible = this.panel1.Visible;
-			if (visible)
+			if (this.panel1.Visible)
 			{
 				this.button1.Visible = true;
 				// Type 1 shows only the second slider and type 3 shows all three. Any other type
 				// leaves the sliders as the designer set them.
-				bool flag = this.type == 1;
-				if (flag)
+				if (this.type == 1)
 				{
 					this.label5.Visible = true;
 					this.label5.Text = "Key灵敏度";
@@ -122,8 +120,7 @@ namespace USBHandleKeyBoard_14
 				}
 				else
 				{
-					bool flag2 = this.type == 3;
-					if (flag2)
+					if (this.type == 3)
 					{
 						this.label2.Visible = true;
 						this.trackBar1.Visible = true;
@@ -140,21 +137,17 @@ namespace USBHandleKeyBoard_14
 				// ArgumentOutOfRangeException outside that range. Every value copied here must lie
 				// within it, so a stored 50 or 250 fails.
 				this.trackBar1.Value = this.value;
-				string text = this.value.ToString();
-				this.label4.Text = text;
+				this.label4.Text = this.value.ToString();
 				this.trackBar2.Value = this.sen2;
-				text = this.sen2.ToString();
-				this.label6.Text = text;
+				this.label6.Text = this.sen2.ToString();
 				this.trackBar3.Value = this.sen3;
-				text = this.sen3.ToString();
-				this.label8.Text = text;
+				this.label8.Text = this.sen3.ToString();
 			}
 			else
 			{
 				// Type 0 checks sheshiduRdiobtn and anything else checks huashiduRdiobtn. This
 				// matches the 0 and 1 the click handlers store in Settings.Default.unit.
-				bool flag3 = this.type == 0;
-				if (flag3)
+				if (this.type == 0)
 				{
 					this.sheshiduRdiobtn.Checked = true;
 				}
@@ -164,8 +157,7 @@ namespace USBHandleKeyBoard_14
 				}
 				// The click handlers store IsClose as 1 for close and 2 for minimise. A 0 is also
 				// read as close, and any other value as minimise.
-				bool flag4 = this.value == 0 || this.value == 1;
-				if (flag4)
+				if (this.value == 0 || this.value == 1)
 				{
 					this.closeRdiobtn.Checked = true;
 				}
@@ -270,8 +262,7 @@ namespace USBHandleKeyBoard_14
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

@@ -113,7 +113,7 @@ public class PartsTests
         }
     }
 
-    // button35_Click opens buletoothSet on the open Bluetooth pedal: it reads the options when it
+    // button35_Click opens bluetoothSet on the open Bluetooth pedal: it reads the options when it
     // opens and writes them on Save. Needs the EvleNoUSB stand-in (SIM_USB_DEVICES).
     [Fact]
     public void BluetoothOptionsAreReadAndWrittenToThePedal()
@@ -127,7 +127,7 @@ public class PartsTests
         try
         {
             bool pair, blue, endurance;
-            using (buletoothSet form = new buletoothSet())
+            using (bluetoothSet form = new bluetoothSet())
             {
                 form.Show();
                 Assert.NotEqual("", form.versionLbl.Text);
@@ -143,7 +143,7 @@ public class PartsTests
                 decimal time = form.pairTime.Value;
                 form.Close();
 
-                using (buletoothSet again = new buletoothSet())
+                using (bluetoothSet again = new bluetoothSet())
                 {
                     again.Show();
                     Assert.Equal(time, again.pairTime.Value);

@@ -706,7 +706,7 @@ namespace USBHandleKeyBoard_14.ADL
                             }
                             else
                             {
-                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.RetrunByte(chararray[j]);
+                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.ReturnByte(chararray[j]);
                                 writeKeyRow2++;
                             }
                         }
@@ -724,7 +724,7 @@ namespace USBHandleKeyBoard_14.ADL
                             }
                             else
                             {
-                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.RetrunByte(chararray[j]);
+                                ReadCommand2[writeKeyRow2] = KeyCodeConvertUSBCode.ReturnByte(chararray[j]);
                                 writeKeyRow2++;
                             }
                         }
@@ -751,7 +751,7 @@ namespace USBHandleKeyBoard_14.ADL
                                     readbyte7[j + 1] = 40;
                                     break;
                                 }
-                                readbyte7[j + 1] = KeyCodeConvertUSBCode.RetrunByte(chararray[keyrow]);
+                                readbyte7[j + 1] = KeyCodeConvertUSBCode.ReturnByte(chararray[keyrow]);
                                 keyrow++;
                             }
                             arraylist.Add(readbyte7);

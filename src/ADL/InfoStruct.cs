@@ -16,11 +16,8 @@ namespace USBHandleKeyBoard_14.ADL
         public Int32 IspInterface;
         //2-Mcu Type:0 CH540A/541A/542A/543A/544A/545A/546A/547A/548A/549A/010/014-15
         //           5 CH559/IAP
-        //3-Mcu Series:0-A chip  1-B chip
         public Byte IspMcuType;
-        /// <summary>
-        /// This is item 3, the series: 0 for an A chip, 1 for a B chip.
-        /// </summary>
+        //3-Mcu Series:0-A chip  1-B chip
         public Byte IspMcuSeries;
         //4-Enable LongRest
         public bool IsEnableLongRest;

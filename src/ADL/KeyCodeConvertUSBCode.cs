@@ -76,7 +76,7 @@ namespace USBHandleKeyBoard_14.ADL
 
             for (char c = ' '; c <= '~'; c++)
             {
-                byte b = RetrunByte(c);
+                byte b = ReturnByte(c);
                 if (b != 0 && !chars.ContainsKey(b))
                 {
                     chars.Add(b, c);
@@ -147,7 +147,7 @@ namespace USBHandleKeyBoard_14.ADL
         }
 
         /// <summary>字符串宏一个字符的字节：HID 键码，需要 Shift 时加 0x80；无法输入的字符为 0</summary>
-        public static byte RetrunByte(char c)
+        public static byte ReturnByte(char c)
         {
             if (c >= 'a' && c <= 'z')
             {
@@ -174,7 +174,7 @@ namespace USBHandleKeyBoard_14.ADL
             return c == '\t' ? (byte)0x2B : (byte)0;
         }
 
-        /// <summary>RetrunByte 的逆：字符串宏的一个字节 -> 字符，未知为 '\0'</summary>
+        /// <summary>ReturnByte 的逆：字符串宏的一个字节 -> 字符，未知为 '\0'</summary>
         internal static char ReturnChar(byte b)
         {
             char c;

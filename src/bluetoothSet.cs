@@ -8,7 +8,7 @@ namespace USBHandleKeyBoard_14
     /// 蓝牙脚踏的设置：组合键时间、组合键使能、蓝灯、续航模式（设备模式 2），并显示蓝牙版本。
     /// 打开时从设备读取，点“保存”写入设备。
     /// </summary>
-    public class buletoothSet : Form
+    public class bluetoothSet : Form
     {
         internal Label versionLbl = new Label();
         internal NumericUpDown pairTime = new NumericUpDown { Minimum = 0, Maximum = 255 };
@@ -19,7 +19,7 @@ namespace USBHandleKeyBoard_14
         internal Label resultLbl = new Label();
         private readonly int lang = Properties.Settings.Default.Language;
 
-        public buletoothSet()
+        public bluetoothSet()
         {
             Text = T("蓝牙设置", "Bluetooth settings", "Bluetooth設定");
             FormBorderStyle = FormBorderStyle.FixedDialog;
